@@ -1,0 +1,4 @@
+namespace Cydemex.TalroZa.PrideVan
+{
+    public delegate bool ComparePredicate<T>(T suspect);
+}

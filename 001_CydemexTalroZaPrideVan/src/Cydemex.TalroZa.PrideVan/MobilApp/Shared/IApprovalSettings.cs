@@ -1,0 +1,9 @@
+namespace Cydemex.TalroZa.PrideVan.MobilApp.Shared
+{
+    public interface IApprovalSettings
+    {
+        int PaymentGroup { get; set; }
+        string PaymentPeriod { get; set; }
+        string EmployGroup { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Cydemex.TalroZa.PrideVan
+{
+    public interface ICydemexSTSCredentials
+    {
+        Guid AnslutningsID { get; set; }
+
+        Guid CydemexTicket { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Cydemex.TalroZa.PrideVan.Integration
+{
+    public interface IFoWootric
+    {
+        IDictionary<string, string> WootricSettings { get; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Cydemex.TalroZa.PrideVan.Integration.Payroller
+{
+    public enum ProcessLogType
+    {
+        Error,
+        Warning
+    }
+}

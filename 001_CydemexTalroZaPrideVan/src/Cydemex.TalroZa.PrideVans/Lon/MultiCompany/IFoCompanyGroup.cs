@@ -1,0 +1,9 @@
+namespace Cydemex.TalroZa.PrideVan.Lon.MultiCompany
+{
+    public interface IFoCompanyGroup
+    {
+
+        bool HasWritePermission { get; }
+
+    }
+}

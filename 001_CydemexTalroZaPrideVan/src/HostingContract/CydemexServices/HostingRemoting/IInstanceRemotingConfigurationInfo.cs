@@ -1,0 +1,8 @@
+namespace Cydemex.TalroZa.PrideVan.HostingContract
+{
+    public interface IInstanceRemotingConfigurationInfo
+    {
+        int TcpPort { get; set; }
+        string IpcPortName { get; set; }
+    }
+}

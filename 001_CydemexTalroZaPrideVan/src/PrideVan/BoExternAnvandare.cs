@@ -1,0 +1,7 @@
+namespace Cydemex.TalroZa.PrideVan {
+    public interface IBoExternAnvandare {
+        IBoAnvandare Anvandare { get; set; }
+        string AnvandarNamn { get; set; }
+        string LosenordExternAnvandare { get; set; }
+    }
+}

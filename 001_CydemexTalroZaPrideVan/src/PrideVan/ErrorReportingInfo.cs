@@ -1,0 +1,7 @@
+namespace Cydemex.TalroZa.PrideVan {
+    public interface IErrorReportingInfo {
+        bool CydemexTester { get; set; }
+        string CustomerID { get; set; }
+        bool ReportErrorToCydemex { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Cydemex.TalroZa.PrideVan.Structs
+{
+    [Serializable()]
+    public struct ClientToWebUserInfo
+    {
+        public int CompanyNr;
+        public int ProfileId;
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Cydemex.TalroZa.PrideVan.Configuration.CydemexServerSettings.Connections
+{
+    public interface IConfigurationItem
+    {
+        string Name { get; set; }
+        Guid Id { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Cydemex.TalroZa.PrideVan.DokumentLagring
+{
+    public interface IMappMenyVal
+    {
+        IMenyVal[] MenyVal { get; set; }
+     
+    }
+}

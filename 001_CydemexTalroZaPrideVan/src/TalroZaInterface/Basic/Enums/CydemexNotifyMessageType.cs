@@ -1,0 +1,8 @@
+namespace Cydemex.TalroZa.PrideVan.Enums
+{
+    public enum CydemexNotifyMessageType
+    {
+        External,
+        Failed
+    }
+}

@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+
+namespace Cydemex.TalroZa.PrideVan.Enums
+{
+    [ComVisible(true)]
+    public enum EnumAuthenticationSystem
+    {
+        TalroZa = 1,
+        TalroZaMobile = 2
+    }
+
+    
+}

@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+
+
+namespace Cydemex.TalroZa.PrideVan.Enums
+{
+    [ComVisible(true)]
+    public enum EnumEmployeeSettingType
+    {
+        PayrollSettings = 1,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Cydemex.TalroZa.PrideVan
+{
+    public interface IRemotingIsAlive
+    {
+        bool IsAlive();
+    }
+}

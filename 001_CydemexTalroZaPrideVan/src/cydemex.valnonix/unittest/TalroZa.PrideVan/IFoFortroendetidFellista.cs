@@ -1,0 +1,12 @@
+namespace Cydemex.TalroZa.PrideVan
+{
+    public interface IFoFortroendetidFellista
+    {
+        void Clear();
+
+        object VmFellista
+        {
+            get;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Cydemex.TalroZa.PrideVan.Common
+{
+	/// <summary>
+	/// Summary description for IEditlineDokumentlank.
+	/// </summary>
+	public interface IEditlineDokumentlank
+	{
+		IFoObjektLankEntre HamtaDokumentlank();
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Cydemex.TalroZa.PrideVan.Common
+{
+	public interface IGridUtskrift
+	{
+		Object HamtaGridUtskriftData();
+	}
+}

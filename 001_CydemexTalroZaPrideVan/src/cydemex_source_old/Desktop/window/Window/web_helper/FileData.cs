@@ -1,0 +1,24 @@
+namespace Cydemex.TalroZa.PrideVan.Common
+{
+    public interface IFileData
+    {
+        int FileId
+        {
+            get;
+            set;
+        }
+
+        string FileName
+        {
+            get;
+            set;
+        }
+
+        byte[] FileContent
+        {
+            get;
+            set;
+        }
+    }
+
+}

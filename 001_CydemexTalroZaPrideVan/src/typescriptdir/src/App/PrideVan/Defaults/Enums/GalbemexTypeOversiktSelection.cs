@@ -1,0 +1,9 @@
+namespace Cydemex.TalroZa.PrideVan.Enums
+{
+    public enum GalbemexTypeOversiktSelection
+    {
+        All,
+        OK,
+        Errors
+    }
+}

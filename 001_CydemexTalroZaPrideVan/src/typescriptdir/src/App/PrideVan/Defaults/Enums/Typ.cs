@@ -1,0 +1,9 @@
+namespace Cydemex.TalroZa.PrideVan.Enums
+{
+	public enum Typ
+	{
+		None,
+		UtlaggAvdrag,
+		Representation,
+	}
+}

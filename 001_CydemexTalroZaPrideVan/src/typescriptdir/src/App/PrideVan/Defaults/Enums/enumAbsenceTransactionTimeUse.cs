@@ -1,0 +1,10 @@
+namespace Cydemex.TalroZa.PrideVan.Enums
+{
+	public enum enumAbsenceTransactionTimeUse
+	{
+        Specified,
+        All,
+        OnlyStart,
+        OnlyEnd,
+	}
+}

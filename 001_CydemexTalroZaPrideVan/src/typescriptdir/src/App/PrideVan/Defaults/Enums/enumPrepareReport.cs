@@ -1,0 +1,11 @@
+using System;
+
+namespace Cydemex.TalroZa.PrideVan.Enums
+{
+	[Serializable()]
+	public enum enumPrepareReport
+	{
+		eprNone,
+		eprUnformattedReportData
+	}
+}

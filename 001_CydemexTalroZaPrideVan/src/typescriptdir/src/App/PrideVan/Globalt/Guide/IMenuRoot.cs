@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Cydemex.TalroZa.PrideVan.Globalt.Guide
+{
+    public interface IMenuRoot
+    {
+        List<IMenuNode> MenuNodes { get; }
+    }
+}

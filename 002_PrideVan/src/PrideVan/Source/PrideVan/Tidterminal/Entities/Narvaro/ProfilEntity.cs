@@ -1,0 +1,20 @@
+using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Narvaro;
+using System;
+using System.Runtime.Serialization;
+
+namespace Cydemex.TalroZa.Tidterminal.Entities.Narvaro
+{
+    [Serializable]
+    [DataContract]
+    public class ProfilEntity : IProfilEntity
+    {
+        [DataMember]
+        public int? ID { get; set; }
+
+        [DataMember]
+        public int? FtgNr { get; set; }
+
+        [DataMember]
+        public string Namn { get; set; }
+    }
+}

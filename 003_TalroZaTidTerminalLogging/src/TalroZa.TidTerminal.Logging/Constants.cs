@@ -1,0 +1,9 @@
+namespace Cydemex.TalroZa.Tidterminal.Loggning
+{
+    public enum Source
+    {
+        TidterminalKlient = 1,
+        TidterminalWebservice = 2,
+        TidterminalUpdate = 3
+    }
+}

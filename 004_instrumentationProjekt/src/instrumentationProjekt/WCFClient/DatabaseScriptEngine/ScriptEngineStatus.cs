@@ -1,0 +1,9 @@
+namespace Cydemex.TalroZa.Tidterminal.WCFClient.DatabaseScriptEngine
+{
+  public enum ScriptEngineStatus
+  {
+    Unchanged,
+    Created,
+    Updated
+  }
+}

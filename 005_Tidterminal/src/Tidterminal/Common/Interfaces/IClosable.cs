@@ -1,0 +1,10 @@
+using System.Windows;
+
+namespace Tidterminal.Common.Interfaces
+{
+    public interface IClosable
+    {
+        event RoutedEventHandler OnClose;
+        void Close();
+    }
+}

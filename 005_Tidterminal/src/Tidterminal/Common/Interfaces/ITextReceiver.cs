@@ -1,0 +1,7 @@
+namespace Tidterminal.Common.Interfaces
+{
+    interface ITextReceiver
+    {
+        void OnTextInput(string text);
+    }
+}

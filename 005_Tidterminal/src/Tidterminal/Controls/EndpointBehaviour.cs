@@ -1,0 +1,8 @@
+namespace Tidterminal.Controls
+{
+    public enum EndpointBehaviour
+    {
+        DisablePagers,
+        Nothing
+    }
+}

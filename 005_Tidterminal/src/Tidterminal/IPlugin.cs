@@ -1,0 +1,5 @@
+namespace Tidterminal {
+    public interface IPlugin {
+        void Connect(StartWindow startWindow);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tidterminal.Narvarotabla
+{
+    public enum ButtonAction
+    {
+        OK,
+        Close,
+        Back
+    }
+}
