@@ -4,6 +4,10 @@ namespace Cydemex.TalroZa.Tidterminal.Loggning
     {
         TidterminalKlient = 1,
         TidterminalWebservice = 2,
-        TidterminalUpdate = 3
+        TidterminalUpdate = 3,
+        SERVER = TidterminalKlient,
+        TidterminalServiceClient = TidterminalKlient,
+        WCFClient = TidterminalKlient,
+        ASSEMBLY = TidterminalKlient,
     }
 }

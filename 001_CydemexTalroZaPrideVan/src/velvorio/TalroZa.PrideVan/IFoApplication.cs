@@ -7,7 +7,6 @@ namespace Cydemex.TalroZa.PrideVan
 	using Cydemex.TalroZa.DTOs;
 	using Cydemex.TalroZa.PrideVan.Structs;
 	using Cydemex.TalroZa.PrideVan.Logging;
-	using Cydemex.PrideVans;
 	using System.Runtime.InteropServices;
 
     /// <summary> 

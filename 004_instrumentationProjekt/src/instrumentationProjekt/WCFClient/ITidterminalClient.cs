@@ -10,7 +10,7 @@ using Cydemex.TalroZa.PrideVan.Tidterminal.Entities;
 
 namespace Cydemex.TalroZa.Tidterminal.WCFClient
 {
-  public interface ITidterminalClient
+  public partial interface ITidterminalClient
   {
     IStamplingsresultat SkapaOnlinestampling(string anstallningsstrang, StamplingEntity stamplingsEntity, bool medKontroll);
     IInstallningarStartsidaresultat HamtaInstallningarStartsida();
@@ -24,17 +24,10 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
     void RaderaMeddelande(string anstallningssrang, string UniqueID);
     int HamtaAntalMeddelandesidor(string anstallningsstrang, DateTime fromDate, int sidStorlek);
     void UppdateraMeddelandStatus(string anstallningsstrang, DateTime fromDate, DateTime toDate, bool status);
-
-    /// <summary>
-    /// Hämtar fullständigt namn givet ett anställningssträng
-    /// </summary>
-    INamnresultat HamtaNamn(string anstallningsstrang);
   }
 
-  public interface ITidterminalOfflineClient : ITidterminalClient
+  public partial interface ITidterminalOfflineClient : ITidterminalClient
   {
-    Boolean HasOfflineStamplingar();
-
     OfflinestamplingEntity[] HamtaStamplingar(int count);
 
     void RaderaStamplingar(IOfflinestamplingResultat offlineStamplingResultat, bool force);

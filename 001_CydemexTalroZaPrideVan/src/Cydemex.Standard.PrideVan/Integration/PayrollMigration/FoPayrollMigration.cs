@@ -1,6 +1,5 @@
 using Cydemex.TalroZa.PrideVan.TalroZaWebAPI.Dto.PayrollMigration;
 using Cydemex.TalroZa.PrideVan.Common.Result;
-using Cydemex.TalroZa.PrideVan.Common.WebAPI.Process;
 using Cydemex.TalroZa.PrideVan.Lon.Payroll.Models;
 using Cydemex.Standard.PrideVan.TalroZaWebAPI.Dto;
 using Cydemex.Standard.PrideVans.TalroZaWebAPI.Enums;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace Cydemex.TalroZa.PrideVan.Common.Pageing
 {
-    public interface IPager<T>
+    public partial interface IPager<T>
     {
         /// <summary>
         /// Get page next of current page.

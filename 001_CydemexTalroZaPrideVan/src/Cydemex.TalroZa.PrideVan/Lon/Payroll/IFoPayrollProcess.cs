@@ -4,7 +4,6 @@ using Cydemex.TalroZa.PrideVan.Integration;
 using Cydemex.TalroZa.PrideVan.Integration.Payroller;
 using Cydemex.TalroZa.PrideVan.Lon.Payroll.Models;
 using Cydemex.Standard.PrideVan.TalroZaWebAPI.Dto;
-using Cydemex.Standard.PrideVans.TalroZaWebAPI.Dto;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -9,7 +9,6 @@ namespace Cydemex.TalroZa.PrideVan
     using Cydemex.TalroZa.PrideVan.Tid.Tidregistrering.Intervaller;
     using Cydemex.TalroZa.PrideVan.Tid.OfflineStampling;
     using Cydemex.TalroZa.PrideVan.Common.Pageing;
-    using Cydemex.TalroZa.DTOs.Klarmarkering;
 
     public interface IFoDetaljKorrigering
     {

@@ -53,5 +53,8 @@ namespace Cydemex.TalroZa.Tidterminal.Entities.Inloggning
 
         public Pingresultat(Inloggningsstatus status, DateTime? servertid)
             : this(status, servertid, default(TimeSpan?), default(TimeSpan?), default(TimeSpan?), default(Temastatus), false, true) { }
+
+        public Pingresultat(Inloggningsstatus status)
+            : this(status, null) { }
     }
 }

@@ -3,7 +3,6 @@ using Cydemex.TalroZa.PrideVan.Enums;
 using System.Collections.Generic;
 using System;
 using System.Runtime.InteropServices;
-using Cydemex.TalroZa.DTOs.TalroZaIntegrations.FOS;
 
 namespace Cydemex.TalroZa.PrideVan.Integration
 {

@@ -1,4 +1,3 @@
-using Cydemex.TalroZa.PrideVan.Integration.Payroller.Enum;
 using System;
 
 namespace Cydemex.TalroZa.PrideVan.Integration.Payroller

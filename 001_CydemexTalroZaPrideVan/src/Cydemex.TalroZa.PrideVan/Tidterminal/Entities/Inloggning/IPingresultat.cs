@@ -11,7 +11,16 @@ namespace Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Inloggning
         OfflineTillatStamplingar = 40,
         OfflineTillatEjStamplingar = 50,
         Inloggningsfel = 60,
-        Versionsfel = 70
+        Versionsfel = 70,
+        ServerDownSchemasaved = 80,
+        Auktoriserad = OnlineTillatOfflinestamplingar,
+        Online = OnlineTillatEjOfflinestamplingar,
+        Frånkopplad = OfflineTillatStamplingar,
+        Offline = OfflineTillatEjStamplingar,
+        Ej_godkand = VantarPaGodkannande,
+        Felaktigversion = Versionsfel,
+        IncorrectProtocol = Versionsfel,
+        Unknown = EjForsokt,
     }
 
     public enum Temastatus

@@ -5,7 +5,8 @@ namespace Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Kontering
     {
         OK = 0,
         FelaktigKonteringsrubrik,
-        FelaktigtForetag
+        FelaktigtForetag,
+        Allt_ok = OK,
     }
 
     public interface IKonteringsbegreppEntity

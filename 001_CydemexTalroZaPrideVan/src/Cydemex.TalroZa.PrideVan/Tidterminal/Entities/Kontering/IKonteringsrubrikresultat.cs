@@ -7,6 +7,11 @@ namespace Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Kontering
         OK = 0,
         FELAKTIGT_ANSTALLNINGSNUMMER,
         INGEN_ARBETSTIDSREGEL,
+        Ok = OK,
+        UkändAnställning = FELAKTIGT_ANSTALLNINGSNUMMER,
+        IncorrectMasterTerminalGuid = FELAKTIGT_ANSTALLNINGSNUMMER,
+        FelAktuelltDatum = INGEN_ARBETSTIDSREGEL,
+        WorkRuleNotExist = INGEN_ARBETSTIDSREGEL,
     }
 
     public interface IKonteringsrubrikEntity

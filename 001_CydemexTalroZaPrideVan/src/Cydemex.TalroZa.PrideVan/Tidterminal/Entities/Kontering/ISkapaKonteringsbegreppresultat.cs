@@ -4,7 +4,8 @@ namespace Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Kontering
     {
         OK = 0,
         KonteringsbegreppFinnsRedan,
-        Fel
+        Fel,
+        Ok = OK,
     }
 
     public interface ISkapaKonteringsbegreppresultat

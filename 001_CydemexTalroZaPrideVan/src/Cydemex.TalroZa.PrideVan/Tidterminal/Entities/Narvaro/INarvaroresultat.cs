@@ -19,6 +19,8 @@ namespace Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Narvaro
     {
         OK = 0,
         EJ_OK = 1,
-        EJOK_OGILTIGT_ANSTALLNINGSNUMMER = 2
+        EJOK_OGILTIGT_ANSTALLNINGSNUMMER = 2,
+        GeneralError = EJ_OK,
+        InvalidEmploymentNumber = EJOK_OGILTIGT_ANSTALLNINGSNUMMER,
     }
 }

@@ -20,6 +20,10 @@ namespace Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Narvaro
         EJ_OK = 1,
         EJOK_OGILTIGT_ANSTALLNINGSNUMMER = 2,
         EJ_ARBETSLEDARE = 3,
-        EJ_BEHORIGHET_NARVAROTABLA = 4
+        EJ_BEHORIGHET_NARVAROTABLA = 4,
+        NoProfileFound = 5,
+        GeneralError = EJ_OK,
+        InvalidEmploymentNumber = EJOK_OGILTIGT_ANSTALLNINGSNUMMER,
+        ProfileFound = OK,
     }
 }  

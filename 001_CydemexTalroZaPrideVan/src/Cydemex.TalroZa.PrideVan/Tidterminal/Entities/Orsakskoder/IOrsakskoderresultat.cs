@@ -5,7 +5,12 @@ namespace Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Orsakskoder
         OK = 0,
         EJOK = 1,
         EJOK_OGILTIGT_ANSTALLNINGSNUMMER = 2,
-        EJOK_INGEN_ARBETSTIDSREGEL = 3
+        EJOK_INGEN_ARBETSTIDSREGEL = 3,
+        Ok = OK,
+        UkändAnställning = EJOK_OGILTIGT_ANSTALLNINGSNUMMER,
+        Ogiltig = EJOK_OGILTIGT_ANSTALLNINGSNUMMER,
+        FelAktuelltDatum = EJOK_INGEN_ARBETSTIDSREGEL,
+        SaknasArbetstidsregel = EJOK_INGEN_ARBETSTIDSREGEL,
     }
 
     public enum OrsakskodTyp
@@ -14,7 +19,12 @@ namespace Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Orsakskoder
         In = 1,
         Ut = 2,
         Lunch = 3,
-        Projekt = 4
+        Projekt = 4,
+        Franvaro = 8,
+        Arbetsskada = 16,
+        Ledighet = 32,
+        Frånvaro = Franvaro,
+        Ingen = Okand,
     }
 
     public interface IOrsakskodEntity

@@ -6,6 +6,10 @@ namespace Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Saldo
         EJOK_OGILTIGT_ANSTALLNINGSNUMMER,
         EJOK_LON_HAR_EJ_KORTS,
         EJOK_INGEN_ARBETSTIDSREGEL,
+        Ok = OK,
+        ErrorSalaryNotExported = EJOK_LON_HAR_EJ_KORTS,
+        InvalidEmploymentNumber = EJOK_OGILTIGT_ANSTALLNINGSNUMMER,
+        NoWorkingruleDefined = EJOK_INGEN_ARBETSTIDSREGEL,
     }
 
     public interface ISaldoinformationresultat

@@ -6,7 +6,9 @@ namespace Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Saldo
     public enum EnumTidigareStamplingarResultatStatus
     {
         OK = 0,
-        EJOK_OGILTIGT_ANSTALLNINGSNUMMER
+        EJOK_OGILTIGT_ANSTALLNINGSNUMMER,
+        Ok = OK,
+        UkändAnställning = EJOK_OGILTIGT_ANSTALLNINGSNUMMER,
     }
 
     public interface ITidigareStamplingarResultat

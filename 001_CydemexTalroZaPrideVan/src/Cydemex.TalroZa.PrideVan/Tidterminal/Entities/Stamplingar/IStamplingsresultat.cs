@@ -27,7 +27,29 @@ namespace Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Stamplingar
         EJOK_ORSAKSKOD_EJ_PLANERBAR,
         EJOK_ORSAKSKOD_EJ_GILTIG,
         EJOK_FELAKTIGT_ANSTALLNINGSNUMMER = 20,
-        EJOK_INGEN_ANSTALLNING = 21
+        EJOK_INGEN_ANSTALLNING = 21,
+        Ok = OK,
+        FelId = EJOK_FELAKTIGT_ANSTALLNINGSNUMMER,
+        UkändArbetstidsregel = EJOK_INGEN_ARBETSTIDSREGEL,
+        InRegistreringFinnsInnan = EJOK,
+        EjAttHaFranvaroUtanforAnstallningsperiod = EJOK_INGEN_ANSTALLNING,
+        EjAttHaFranvaroUtanforArbetstidavtal = EJOK_INGEN_ARBETSTIDSREGEL,
+        KravPaAngivandeAvNarstaende = EJOK_ANGE_NARSTAENDE,
+        DagFinnsInnan = EJOKH,
+        ForlangningskodInteTillatenPaDelavdag = EJOK_DEL_AV_DAG,
+        OgiltigtAnstallningsnrAngivet = EJOK_FELAKTIGT_ANSTALLNINGSNUMMER,
+        KanInteAndraStampling = EJOK_FRANVARO_UTANFOR_PASS,
+        PassstartkoderInteMojligaKorigera = EJOK_HELDAG_FELAKTIG_STARTTID,
+        AndradeSchemaReglerForHeldagsFranvaro = EJOK_HELDAG_STAMPLING_FINNS_REDAN,
+        KodinteAttKorrigeraInomFlex = EJOK_INNANFOR_FLEX,
+        SkaKodAngesMenIngenRiktning = EJOK_KOD_SKA_ANGES,
+        InteMojligtAttLaggeUppAktivitetsbegrepp = EJOK_KONTBGR_SAKNAS_KONTRUB_LAST,
+        KanInteAndraInomFranvaro = EJOK_NARVARO_INNANFOR_PASS,
+        KanInteAndraPaLedigDag = EJOKF,
+        KodKrocKanInteUttagasPaDenTidPunkt = EJOK_ANNAN_TRANS_PA_DAGEN,
+        LunchUtManUraÄnInte = EJOKL,
+        EndastFranvaroKanPlaneras = EJOK_ORSAKSKOD_EJ_PLANERBAR,
+        OrsakskodEjGiltigForArbetstidsregel = EJOK_ORSAKSKOD_EJ_GILTIG,
     }
 
     public enum Riktning
@@ -38,6 +60,14 @@ namespace Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Stamplingar
         Kontering = 3,
         Saldo = 4,
         Heldag = 5,
+        Okänd = Okand,
+        Odefinierad = Okand,
+        HTid = Heldag,
+        PlaneraFranvaro = Heldag,
+        STPås = Saldo,
+        BO = Kontering,
+        Inkoppling = Kontering,
+        ProjektstampaUt = Kontering,
     }
 
     public interface IStamplingEntity

@@ -11,13 +11,11 @@ namespace Cydemex.TalroZa.PrideVan.Common.Pageing
         void Move(int page);
     }
 
-	public interface IPager<OBJECT>:IEnumerable<IPage<OBJECT>>, IDisposable
+	public partial interface IPager<T>:IEnumerable<IPage<T>>, IDisposable
 	{
 		int Count{get;}
 		int PageSize{get;}
-		int PageCount{get;}
-		IPage<OBJECT> this[int PageNumber]{get;}
-		IPagePosition GetPagePosition(OBJECT ObjectToFind);
+		IPagePosition GetPagePosition(T ObjectToFind);
         IPagePosition GetPagePosition(String UniqueID);
 	}
 }

@@ -2,16 +2,13 @@ using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Inloggning;
 using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Installningar;
 using Cydemex.TalroZa.PrideVan.Tidterminal.Entities;
 using Cydemex.TalroZa.Tidterminal.Entities.Stamplingar;
-using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Map;
-using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Map.Autentisering;
-using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Popup;
 
 namespace Cydemex.TalroZa.Tidterminal.WCFClient
 {
     /// <summary>
     /// Interface för Tidterminal när offline-funktionen används.
     /// </summary>
-    public interface ITidterminalClient
+    public partial interface ITidterminalClient
     {
         /// <summary>
         /// Denna metod hämtar namnet på en anställdning som är inaktiv eller inte finns i cachen. En statuskod i 

@@ -11,7 +11,7 @@ using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Installningar;
 
 namespace Cydemex.TalroZa.Tidterminal.WCFClient
 {
-    public interface ITidterminalOfflineClient
+    public partial interface ITidterminalOfflineClient
     {
         ScriptEngineStatus SetUpDataStore();
 

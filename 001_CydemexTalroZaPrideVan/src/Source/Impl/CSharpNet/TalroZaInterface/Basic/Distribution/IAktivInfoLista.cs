@@ -1,5 +1,4 @@
 using System;
-using Cydemex.TalroZa.PrideVan.Sys;
 
 namespace Cydemex.TalroZa.PrideVan.Distribution
 {

@@ -63,6 +63,12 @@ namespace Cydemex.TalroZa.Tidterminal.Entities.Stamplingar
             set;
         }
 
+        /// <summary>
+        /// Orsakskoden som stämplingen gjordes med
+        /// </summary>
+        [DataMember]
+        public int OrsakskodID { get; set; }
+
         #endregion
 
         #region Constructors

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Runtime.InteropServices;
 using Cydemex.TalroZa.PrideVan.Common.Pageing;
-using Cydemex.TalroZa.PrideVan.Common.Pageing.Impl;
 using Cydemex.TalroZa.PrideVan.Enums;
 using Cydemex.TalroZa.DTOs.Notifications;
 

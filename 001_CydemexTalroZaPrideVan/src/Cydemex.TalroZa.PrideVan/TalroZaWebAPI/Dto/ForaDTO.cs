@@ -1,0 +1,5 @@
+namespace Cydemex.TalroZa.PrideVan.TalroZaWebAPI.Dto
+{
+    public class ForaCodeDTO { }
+    public class ForaSettingsDTO { }
+}

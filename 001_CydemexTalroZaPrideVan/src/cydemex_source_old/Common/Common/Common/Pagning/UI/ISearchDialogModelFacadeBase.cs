@@ -1,0 +1,7 @@
+namespace Cydemex.TalroZa.PrideVan.Common.Pageing.UI
+{
+    /// <summary>
+    /// Basgränssnitt för fasaderna bakom sökdialogerna
+    /// </summary>
+    public interface ISearchDialogModelFacadeBase { }
+}
