@@ -133,8 +133,8 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
         public static string GetConfigInfo(string key)
         {
             string value = string.Empty;
-            var query = from c in System.Xml.Linq.XDocument.Load(AppDomain.CurrentDomain.BaseDirectory + "\\" +
-                "Tidterminal.exe.config").Descendants("add")
+            var query = from c in System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                "Tidterminal.exe.config")).Descendants("add")
                         where (string)c.Attribute("key") == key
                         select c;
 
