@@ -275,7 +275,7 @@ namespace Tidterminal.Tests.Online
         }
 
         [Fact]
-        public void GlomdTicketLoggarInIgenOchNerlagdServerGerServerDown()
+        public void GlomdTicketLoggarInIgenOchNerlagdServerGerServerDownOchOfflineundantag()
         {
             TidterminalServiceClient klient = m_Server.Inloggad();
             try
@@ -287,6 +287,12 @@ namespace Tidterminal.Tests.Online
 
                 m_Server.Stoppa();
                 Assert.Equal(Inloggningsstatus.ServerDownSchemasaved, ServerFixture.Pinga(klient).Status);
+
+                // StartWindow sparar då stämplingen offline ur undantaget
+                StamplingEntity stampling = Stampling(Riktning.In, 1);
+                var fel = Assert.Throws<OnlineRegistrationFailedException>(() => klient.SkapaOnlinestampling("1005", stampling, true));
+                Assert.Equal("1005", fel.Anstallningsstrang);
+                Assert.Same(stampling, fel.StamplingEntity);
             }
             finally
             {
