@@ -28,9 +28,7 @@ using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Foretag;
 using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Inloggning;
 using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Meddelande;
 using Cydemex.TalroZa.Tidterminal.Entities.Meddelande;
-using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Map.Autentisering;
 using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Installningar;
-using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Popup;
 
 namespace Cydemex.TalroZa.Tidterminal.WCFClient
 {
@@ -85,6 +83,7 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
         /// <returns>Resultatstatus för cachens skapande.</returns>
         public ScriptEngineStatus SetUpDataStore()
         {
+            Directory.CreateDirectory(this.m_DataPath);
             ScriptEngine se = new ScriptEngine(this.m_DatabaseName, this.m_ConnectionString);
             return se.SetUpLocalDataStore();
         }
@@ -1080,7 +1079,102 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
             }
         }
 
+        /// <summary>
+        /// Hämtar en sida av rubrikens konteringsbegrepp ur cachen.
+        /// </summary>
+        /// <param name="anstallningsstrang">Anställningssträngen som identifierar den anställde.</param>
+        /// <param name="konteringsrubrikID">Konteringsrubrikens id.</param>
+        /// <param name="pageSize">Antal begrepp per sida.</param>
+        /// <param name="pageNumber">Sidans nummer, med början på 0.</param>
+        /// <returns>Konteringsbegreppen på sidan och antalet sidor.</returns>
+        public IKonteringsbegreppresultat HamtaKonteringsbegrepp(string anstallningsstrang, int konteringsrubrikID, int pageSize, int pageNumber)
+        {
+            return HamtaKonteringsbegrepp(anstallningsstrang, konteringsrubrikID, (q, resultat) =>
+            {
+                resultat.PageCount = (int)Math.Ceiling((double)q.Count() / pageSize);
+                return q.OrderBy(kon => kon.VARDE).Skip(pageNumber * pageSize).Take(pageSize);
+            });
+        }
+
+        /// <summary>
+        /// Hämtar rubrikens konteringsbegrepp med angivet värde ur cachen.
+        /// </summary>
+        /// <param name="anstallningsstrang">Anställningssträngen som identifierar den anställde.</param>
+        /// <param name="konteringsrubrikID">Konteringsrubrikens id.</param>
+        /// <param name="varde">Konteringsbegreppets värde.</param>
+        /// <returns>Konteringsbegreppen med värdet.</returns>
+        public IKonteringsbegreppresultat HamtaSpecifiktKonteringsbegrepp(string anstallningsstrang, int konteringsrubrikID, string varde)
+        {
+            return HamtaKonteringsbegrepp(anstallningsstrang, konteringsrubrikID, (q, resultat) => q.Where(kon => kon.VARDE == varde));
+        }
+
+        /// <summary>
+        /// Meddelanden sparas inte i cachen, så offline finns inga.
+        /// </summary>
+        public IMeddelandeResultat HamtaMeddelandeResultat(string anstallningsstrand, DateTime franDatum, int pageSize, int pageNumber, bool updateStatus)
+        {
+            return new MeddelandeResultat { Medelanden = new IMeddelande[0] };
+        }
+
+        /// <summary>
+        /// Meddelanden sparas inte i cachen, så offline finns inga nya.
+        /// </summary>
+        public bool KontrolleraNyaMeddelanden(string anstallningsstrang, DateTime franDatum)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Meddelanden sparas inte i cachen, så offline finns inget att radera.
+        /// </summary>
+        public void RaderaMeddelande(string anstallningssrang, string UniqueID)
+        {
+        }
+
+        /// <summary>
+        /// Meddelanden sparas inte i cachen, så offline finns inga sidor.
+        /// </summary>
+        public int HamtaAntalMeddelandesidor(string anstallningsstrang, DateTime fromDate, int sidStorlek)
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// Meddelanden sparas inte i cachen, så offline finns ingen status att uppdatera.
+        /// </summary>
+        public void UppdateraMeddelandStatus(string anstallningsstrang, DateTime fromDate, DateTime toDate, bool status)
+        {
+        }
+
         #region Private methods
+
+        /// <summary>
+        /// Hämtar aktiva konteringsbegrepp för rubriken: den anställdes företags egna och företagets konteringsregisters gemensamma.
+        /// </summary>
+        /// <param name="anstallningsstrang">Anställningssträngen som identifierar den anställde.</param>
+        /// <param name="konteringsrubrikID">Konteringsrubrikens id.</param>
+        /// <param name="urval">Väljer ut begreppen ur frågan och kan sätta fler värden i resultatet.</param>
+        /// <returns>Konteringsbegreppsresultatet.</returns>
+        private IKonteringsbegreppresultat HamtaKonteringsbegrepp(string anstallningsstrang, int konteringsrubrikID, Func<IQueryable<KONTBGR>, Konteringsbegreppresultat, IQueryable<KONTBGR>> urval)
+        {
+            var konteringsbegreppresultat = new Konteringsbegreppresultat { Konteringsbegrepp = new IKonteringsbegreppEntity[0] };
+            ANSTALLD person = HamtaAnstalld(anstallningsstrang);
+            if (person == null)
+            {
+                konteringsbegreppresultat.Status = EnumKonteringsbegreppresultatStatus.FelaktigtForetag;
+                return konteringsbegreppresultat;
+            }
+            using (TidterminalDatabaseEntities ctx = new TidterminalDatabaseEntities(this.EntityConnectionString))
+            {
+                int ftgNr = person.FTG_NR;
+                int? regNr = ctx.FORETAG.Where(ftg => ftg.FTG_NR == ftgNr && ftg.BESKRIVNING == "Konteringar").Select(ftg => (int?)ftg.REG_NR).FirstOrDefault();
+                var q = ctx.KONTBGR.Where(kon => kon.LOP_NR_KONTRUB == konteringsrubrikID && kon.AKTIV_CACHE == true && (kon.FTG_NR == ftgNr || kon.REG_NR_KONTBGR == regNr));
+                konteringsbegreppresultat.Konteringsbegrepp = urval(q, konteringsbegreppresultat).AsEnumerable().Select(kon => new KonteringsbegreppEntity
+                    { ID = kon.LOP_NR_KONTBGR, RubID = kon.LOP_NR_KONTRUB, FtgNr = kon.FTG_NR, RegNr = kon.REG_NR_KONTBGR, Namn = kon.NAMN, Varde = kon.VARDE }).ToArray();
+                konteringsbegreppresultat.Status = EnumKonteringsbegreppresultatStatus.OK;
+            }
+            return konteringsbegreppresultat;
+        }
 
         /// <summary>
         /// Denna metod kör igenom vald sql-sats.
