@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
@@ -53,12 +54,19 @@ namespace System.Data.SqlServerCe
         }
 
         /// <summary>
-        /// Kör kommandot i SQLite. INFORMATION_SCHEMA.TABLES motsvaras av tabellerna i sqlite_master; ett lås som inte
-        /// släpper inom SQLite:s väntetid blir SqlCeLockTimeoutException som i SQL Server Compact.
+        /// Kör kommandot i SQLite. INFORMATION_SCHEMA.TABLES motsvaras av tabellerna i sqlite_master, och tabellnamnet framför
+        /// kolumnerna i UPDATE (som SQL Server Compact tillåter) tas bort; ett lås som inte släpper inom SQLite:s väntetid
+        /// blir SqlCeLockTimeoutException som i SQL Server Compact.
         /// </summary>
         private T Kor<T>(Func<SqliteCommand, T> kor)
         {
-            var kommando = new SqliteCommand(CommandText.Replace("INFORMATION_SCHEMA.TABLES", "(SELECT name FROM sqlite_master WHERE type = 'table')"), Connection.Sqlite);
+            string text = CommandText.Replace("INFORMATION_SCHEMA.TABLES", "(SELECT name FROM sqlite_master WHERE type = 'table')");
+            Match update = Regex.Match(text, @"^\s*UPDATE\s+(\w+)\s", RegexOptions.IgnoreCase);
+            if (update.Success)
+            {
+                text = Regex.Replace(text, @"\b" + update.Groups[1].Value + @"\.", "");
+            }
+            var kommando = new SqliteCommand(text, Connection.Sqlite);
             foreach (SqlCeParameter p in m_Parametrar)
             {
                 kommando.Parameters.Add(new SqliteParameter(p.ParameterName.StartsWith("@") ? p.ParameterName : "@" + p.ParameterName, Lagringsvarde(p.Value)));

@@ -15,13 +15,13 @@ namespace System.Data.SqlServerCe
 
         private static readonly Lazy<Assembly> s_Schemaresurser = new Lazy<Assembly>(() =>
         {
-            string fil = Path.Combine(Path.GetDirectoryName(typeof(SqlCeProviderFactory).Assembly.Location), "EntityFramework.dll");
+            string fil = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EntityFramework.dll");
             return File.Exists(fil) ? Assembly.LoadFrom(fil) : null;
         });
 
         /// <summary>
         /// Monos System.Data.Entity saknar sina XSD-scheman och frågar efter dem genom ResourceResolve:
-        /// EntityFramework.dll (NuGet-paketet EntityFramework) bär resurser med samma namn. Under .NET Framework frågas aldrig.
+        /// EntityFramework.dll (NuGet-paketet EntityFramework, bredvid programmet) bär resurser med samma namn. Under .NET Framework frågas aldrig.
         /// </summary>
         static SqlCeProviderFactory()
         {
@@ -54,7 +54,8 @@ namespace System.Data.SqlServerCe
         private const string Manifest =
             "<ProviderManifest Namespace=\"SqlServerCe\" xmlns=\"http://schemas.microsoft.com/ado/2006/04/edm/providermanifest\"><Types>" +
             "<Type Name=\"int\" PrimitiveTypeKind=\"Int32\" /><Type Name=\"float\" PrimitiveTypeKind=\"Double\" />" +
-            "<Type Name=\"bit\" PrimitiveTypeKind=\"Boolean\" /><Type Name=\"datetime\" PrimitiveTypeKind=\"DateTime\" />" +
+            "<Type Name=\"bit\" PrimitiveTypeKind=\"Boolean\" /><Type Name=\"datetime\" PrimitiveTypeKind=\"DateTime\">" +
+            "<FacetDescriptions><Precision DefaultValue=\"3\" Constant=\"true\" /></FacetDescriptions></Type>" +
             "<Type Name=\"uniqueidentifier\" PrimitiveTypeKind=\"Guid\" /><Type Name=\"nvarchar\" PrimitiveTypeKind=\"String\"><FacetDescriptions>" +
             "<MaxLength Minimum=\"1\" Maximum=\"4000\" DefaultValue=\"4000\" Constant=\"false\" /><Unicode DefaultValue=\"true\" Constant=\"true\" />" +
             "<FixedLength DefaultValue=\"false\" Constant=\"true\" /></FacetDescriptions></Type></Types></ProviderManifest>";

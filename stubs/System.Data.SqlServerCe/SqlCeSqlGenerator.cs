@@ -8,7 +8,8 @@ namespace System.Data.SqlServerCe
 {
     /// <summary>
     /// Varje relationsuttryck blir en underfråga med bindningens variabelnamn som alias och egenskapernas namn som
-    /// kolumnnamn. En join får inget eget alias: dess variabel är "genomskinlig", så Join1.Extent1.X blir [Extent1].[X].
+    /// kolumnnamn. En join får inget eget alias: dess variabel är "genomskinlig", så Join1.Extent1.X blir [Extent1].[X];
+    /// ett filter eller en sortering över en join namnger kolumnerna med hela vägen, så Filter1.Extent1.X blir [Filter1].[Extent1.X].
     /// Konstanter blir parametrar, så att de lagras på samma sätt som parametrarnas värden.
     /// </summary>
     internal sealed class SqlCeSqlGenerator
@@ -75,6 +76,16 @@ namespace System.Data.SqlServerCe
             return Kalla(bindning.Expression) + " AS " + Namn(bindning.VariableName);
         }
 
+        private static string Stjarna(DbExpressionBinding bindning)
+        {
+            if (!(bindning.Expression is DbJoinExpression))
+            {
+                return "*";
+            }
+            return string.Join(", ", ((RowType)bindning.VariableType.EdmType).Properties.SelectMany(m => ((StructuralType)m.TypeUsage.EdmType).Members
+                .OfType<EdmProperty>().Select(k => Namn(m.Name) + "." + Namn(k.Name) + " AS " + Namn(m.Name + "." + k.Name))));
+        }
+
         private string Ordning(IList<DbSortClause> ordning) => " ORDER BY " + string.Join(", ", ordning.Select(o => Sql(o.Expression) + (o.Ascending ? "" : " DESC")));
 
         private string Kolumner(IEnumerable<string> uttryck, TypeUsage radtyp)
@@ -90,15 +101,21 @@ namespace System.Data.SqlServerCe
                 case DbScanExpression scan:
                     return "SELECT * FROM " + Kalla(scan);
                 case DbFilterExpression filter:
-                    return "SELECT * FROM " + From(filter.Input) + " WHERE " + Sql(filter.Predicate);
+                    return "SELECT " + Stjarna(filter.Input) + " FROM " + From(filter.Input) + " WHERE " + Sql(filter.Predicate);
                 case DbProjectExpression projektion:
-                    string fran = From(projektion.Input);
+                    // En projektion av en sortering sorterar själv, så att ordningen inte hänger på en underfråga
+                    var sorterad = projektion.Input.Expression as DbSortExpression;
+                    if (sorterad != null)
+                    {
+                        m_Alias[projektion.Input.VariableName] = sorterad.Input.VariableName;
+                    }
+                    string fran = From(sorterad != null ? sorterad.Input : projektion.Input);
                     var ny = (DbNewInstanceExpression)projektion.Projection;
-                    return "SELECT " + Kolumner(ny.Arguments.Select(Sql).ToList(), ny.ResultType) + " FROM " + fran;
+                    return "SELECT " + Kolumner(ny.Arguments.Select(Sql).ToList(), ny.ResultType) + " FROM " + fran + (sorterad != null ? Ordning(sorterad.SortOrder) : "");
                 case DbSortExpression sortering:
-                    return "SELECT * FROM " + From(sortering.Input) + Ordning(sortering.SortOrder);
+                    return "SELECT " + Stjarna(sortering.Input) + " FROM " + From(sortering.Input) + Ordning(sortering.SortOrder);
                 case DbSkipExpression skip:
-                    return "SELECT * FROM " + From(skip.Input) + Ordning(skip.SortOrder) + " LIMIT -1 OFFSET " + Sql(skip.Count);
+                    return "SELECT " + Stjarna(skip.Input) + " FROM " + From(skip.Input) + Ordning(skip.SortOrder) + " LIMIT -1 OFFSET " + Sql(skip.Count);
                 case DbLimitExpression limit:
                     return "SELECT * FROM " + Kalla(limit.Argument) + " LIMIT " + Sql(limit.Limit);
                 case DbDistinctExpression distinct:
@@ -133,12 +150,8 @@ namespace System.Data.SqlServerCe
                     return "NULL";
                 case DbParameterReferenceExpression parameter:
                     return "@" + parameter.ParameterName;
-                case DbVariableReferenceExpression variabel:
-                    string alias;
-                    return m_Genomskinliga.Contains(variabel.VariableName) ? "" : Namn(m_Alias.TryGetValue(variabel.VariableName, out alias) ? alias : variabel.VariableName);
                 case DbPropertyExpression egenskap:
-                    string instans = Sql(egenskap.Instance);
-                    return instans != "" ? instans + "." + Namn(egenskap.Property.Name) : m_Genomskinliga.Contains(egenskap.Property.Name) ? "" : Namn(egenskap.Property.Name);
+                    return Kolumn(egenskap);
                 case DbComparisonExpression jamforelse:
                     bool text = jamforelse.Left.ResultType.EdmType is PrimitiveType typ && typ.PrimitiveTypeKind == PrimitiveTypeKind.String;
                     return "(" + Sql(jamforelse.Left) + Operator(jamforelse.ExpressionKind) + Sql(jamforelse.Right) + (text ? " COLLATE NOCASE)" : ")");
@@ -157,6 +170,30 @@ namespace System.Data.SqlServerCe
                 default:
                     throw new NotSupportedException(uttryck.ExpressionKind.ToString());
             }
+        }
+
+        /// <summary>
+        /// Variabel.a.b.X: genom genomskinliga variabler (joinar, målet för insert/update/delete) till aliaset, resten är kolumnnamnet.
+        /// </summary>
+        private string Kolumn(DbPropertyExpression egenskap)
+        {
+            var vag = new List<string>();
+            DbExpression uttryck = egenskap;
+            for (; uttryck is DbPropertyExpression steg; uttryck = steg.Instance)
+            {
+                vag.Insert(0, steg.Property.Name);
+            }
+            string alias = ((DbVariableReferenceExpression)uttryck).VariableName;
+            alias = m_Alias.ContainsKey(alias) ? m_Alias[alias] : alias;
+            for (; m_Genomskinliga.Contains(alias) && vag.Count > 1; vag.RemoveAt(0))
+            {
+                alias = vag[0];
+            }
+            if (m_Genomskinliga.Contains(alias))
+            {
+                return Namn(vag[0]);
+            }
+            return Namn(alias) + "." + Namn(string.Join(".", vag));
         }
 
         private static string Operator(DbExpressionKind typ)
