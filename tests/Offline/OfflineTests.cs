@@ -107,7 +107,8 @@ namespace Tidterminal.Tests.Offline
             Assert.Equal(12, AntalTabeller());
             Assert.False(m_Klient.IsCacheReady());
             Assert.Null(m_Klient.HamtaStatus());
-            m_Klient.CacheStatus(Guid.NewGuid(), Inloggningsstatus.Frånkopplad, 0, false, false, DateTime.Now);
+            m_Klient.CacheStatus(Guid.NewGuid(), Inloggningsstatus.Frånkopplad, 0, false, false, DateTime.Now.AddMinutes(2));
+            Assert.InRange(m_Klient.HamtaStatus().CLOCK_OFFSET_SEC.Value, 118, 120);
 
             // Samma version: inget skript körs igen (CREATE TABLE skulle misslyckas) och cachen finns kvar
             Assert.Equal(ScriptEngineStatus.Updated, m_Klient.SetUpDataStore());

@@ -441,7 +441,7 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
                     }
                     ctx.SaveChanges();
                     STATUS statusnydata = STATUS.CreateSTATUS(guid, temaID, visaValkomstsida, true, filtreraInledandeNollorKontering);
-                    statusnydata.CLOCK_OFFSET_SEC = dateTime.Subtract(DateTime.Now).Seconds;
+                    statusnydata.CLOCK_OFFSET_SEC = (int)dateTime.Subtract(DateTime.Now).TotalSeconds;
                     statusnydata.INLOGGNINGSSTATUS = (int)inloggningsstatus;
                     statusnydata.LAST_CACHE = dateTime;
                     ctx.AddToSTATUS(statusnydata);
