@@ -82,7 +82,7 @@ namespace Tidterminal.Narvarotabla
         {
             var fontSizeBinding = new Binding("ActualHeight");
             fontSizeBinding.ElementName = grid.Name;
-            fontSizeBinding.Converter = new FontSizeConverter();
+            fontSizeBinding.Converter = new Common.FontSizeConverter();
             fontSizeBinding.ConverterParameter = fontSize.ToString();
 
             var textBlock = new TextBlock();

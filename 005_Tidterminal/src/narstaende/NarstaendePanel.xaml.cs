@@ -5,7 +5,6 @@ using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Narstaende;
 using System.ComponentModel;
 using Tidterminal.Common.Interfaces;
 using Tidterminal.Controls;
-using Tidterminal.Common.Util;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using System.Diagnostics.CodeAnalysis;

@@ -6,7 +6,6 @@ using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Orsakskoder;
 using System.ComponentModel;
 using Tidterminal.Common.Interfaces;
 using Tidterminal.Controls;
-using Tidterminal.Common.Util;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using System.Collections.Generic;

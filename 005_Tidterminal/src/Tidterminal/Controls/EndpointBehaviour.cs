@@ -3,6 +3,7 @@ namespace Tidterminal.Controls
     public enum EndpointBehaviour
     {
         DisablePagers,
-        Nothing
+        Nothing,
+        None = DisablePagers
     }
 }

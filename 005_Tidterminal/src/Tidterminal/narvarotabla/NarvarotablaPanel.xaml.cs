@@ -5,11 +5,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 using Tidterminal.Controls;
 using System.Diagnostics.CodeAnalysis;
-using JaltaTec.Common;
-using Tidterminal.BusinessLogic;
 using Tidterminal.Common.Interfaces;
-using Cydemex.TalroZa.PrideVan.Tidterminal.Exceptions;
-using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.RFE;
 using NarvaroEntities = Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Narvaro;
 using EntitiesNarvaro = Cydemex.TalroZa.Tidterminal.Entities.Narvaro;
 

@@ -190,7 +190,7 @@ namespace Tidterminal
 
                 try
                 {
-                    m_ApplicationFullName = System.Reflection.Assembly.GetExecutingAssembly().FullName;
+                    m_ApplicationFullName = ApplicationDeployment.CurrentDeployment.UpdatedApplicationFullName;
                 }
                 catch
                 {
@@ -284,9 +284,9 @@ namespace Tidterminal
                 loadedUrl = TidterminalServiceClient.GetConfigInfo(UPDATEURL);
             }
 
-            if (string.IsNullOrWhiteSpace(loadedUrl) || m_ParsedParameters.ContainsKey(UPDATEURL))
+            if (string.IsNullOrWhiteSpace(loadedUrl) || m_ParsedParameters.ContainsKey(UPDATEURL.ToLower()))
             {
-                if (m_ParsedParameters.ContainsKey(UPDATEURL))
+                if (m_ParsedParameters.ContainsKey(UPDATEURL.ToLower()))
                 {
                     loadedUrl = string.Empty;
                 }
@@ -1337,7 +1337,10 @@ namespace Tidterminal
             {
                 Logging.LogInformation(Source.SERVER, "Tidterminalen startar om");
                 this.Shutdown();
-                Process.Start(Application.ResourceAssembly.Location);
+                if (ApplicationDeployment.IsNetworkDeployed)
+                    CydemexApplicationDeployment.Restart(m_ApplicationFullName);
+                else
+                    Process.Start(Application.ResourceAssembly.Location);
                 Application.Current.Shutdown();
             }
             catch { }
@@ -2047,6 +2050,7 @@ namespace Tidterminal
 
         private void ResizableWindow_Loaded(object sender, RoutedEventArgs e)
         {
+            m_PluginManager.Initiera(this);
             ThreadPool.QueueUserWorkItem(worker_DoWork);
         }
 
