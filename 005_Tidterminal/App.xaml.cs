@@ -13,7 +13,7 @@ namespace Tidterminal
     public partial class App : Application
     {
         #region --- Privata fält ---
-        private const string SKINMAPP = "/src/_Source/Tidterminal/Skins/";
+        private const string SKINMAPP = "/Skins/";
         private static Temastatus m_Skin = Temastatus.Standad;
         #endregion
 
