@@ -31,8 +31,7 @@ namespace Tidterminal
                 Topmost = true
             };
             okButton.Click += (sender, e) => dialog.DialogResult = true;
-            textBox.Focus();
-            textBox.SelectAll();
+            dialog.Loaded += (sender, e) => { textBox.Focus(); textBox.SelectAll(); };
 
             return dialog.ShowDialog() == true ? textBox.Text.Trim() : string.Empty;
         }
