@@ -336,14 +336,13 @@ namespace Tidterminal.Huvudsida
         private string TaAnstallningsstrang()
         {
             string anstallningsstrang = m_Inmatning;
-            ResetInformationDisplay(true);
-
             if (string.IsNullOrEmpty(anstallningsstrang))
             {
                 m_Start.ShowMessage(Strangresurser.AngeAnstallningsnummer, MessageBoxButton.OK, MessageBoxImage.Warning);
                 return null;
             }
 
+            ResetInformationDisplay(true);
             return anstallningsstrang;
         }
 
