@@ -7,8 +7,6 @@ using Cydemex.TalroZa.TinyUpdateFramework.Implementation;
 using TidterminalServer;
 using Xunit;
 
-// Testerna delar Tidterminal.exe.config bredvid sig (updateUrl, TufCore:s försök): de körs en i taget.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tidterminal.Tests.Program
 {
