@@ -202,7 +202,7 @@ namespace Tidterminal.Tests.Online
             Assert.Equal("1500 kr", saldo.Saldo.PersonligaVariabler.Single().Value);
             Assert.Equal(EnumSaldoinformationresultatStatus.ErrorSalaryNotExported, klient.HamtaSaldoinformation("1002").Status);
 
-            DateTime fran = new DateTime(2024, 1, 1);
+            DateTime fran = new DateTime(2026, 1, 1);
             Assert.Equal(2, klient.HamtaAntalMeddelandesidor("1001", fran, 2));
             Assert.True(klient.KontrolleraNyaMeddelanden("1001", fran));
             var forsta = klient.HamtaMeddelandeResultat("1001", fran, 2, 0, true).Medelanden;
@@ -210,7 +210,7 @@ namespace Tidterminal.Tests.Online
             Assert.True(forsta.All(m => m.Undread));
             Assert.False(klient.KontrolleraNyaMeddelanden("1001", fran));
 
-            klient.UppdateraMeddelandStatus("1001", fran, new DateTime(2024, 4, 30), false);
+            klient.UppdateraMeddelandStatus("1001", fran, new DateTime(2026, 4, 30), false);
             Assert.True(klient.KontrolleraNyaMeddelanden("1001", fran));
             klient.RaderaMeddelande("1001", "m1");
             Assert.Equal(new[] { "m2", "m3" }, klient.HamtaMeddelandeResultat("1001", fran, 2, 0, false).Medelanden.Select(m => m.UniqueID));
