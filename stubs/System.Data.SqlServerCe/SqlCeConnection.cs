@@ -35,6 +35,8 @@ namespace System.Data.SqlServerCe
         {
             var anslutning = new SqliteConnection("Data Source=" + fil + ";Enlist=N");
             anslutning.Open();
+            // SQL Server Compact håller främmande nycklar; SQLite gör det bara när det slås på för anslutningen
+            new SqliteCommand("PRAGMA foreign_keys = ON", anslutning).ExecuteNonQuery();
             return anslutning;
         }
 
