@@ -24,10 +24,23 @@ namespace Tidterminal.Huvudsida
 {
     /// <summary>
     /// Tidterminalens huvudsida: anställningsnumret från knappsatsen eller kortläsaren, informationsdisplayen,
-    /// In och Ut, startsidans orsakskoder och åtgärdspanelen.
+    /// In och Ut, startsidans orsakskoder och åtgärdspanelen. StartWindow.IsInModalDialog räknar den som en av sidorna
+    /// (IUIClosable), så att en öppen undersida utöver den är en dialog.
     /// </summary>
-    public partial class Huvudsida : UserControl, IDisposable, INumpadInputReceiver, ITextReceiver, IKeyDownReceiver
+    public partial class Huvudsida : UserControl, IDisposable, INumpadInputReceiver, ITextReceiver, IKeyDownReceiver, IUIClosable
     {
+        #region --- Händelser ---
+
+        public static readonly RoutedEvent OnCloseEvent = EventManager.RegisterRoutedEvent("OnClose", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Huvudsida));
+
+        public event RoutedEventHandler OnClose
+        {
+            add { AddHandler(OnCloseEvent, value); }
+            remove { RemoveHandler(OnCloseEvent, value); }
+        }
+
+        #endregion
+
         #region --- Privata fält ---
 
         private const int VISNINGSTID_SEKUNDER = 5;
@@ -67,10 +80,30 @@ namespace Tidterminal.Huvudsida
         #region --- Publika metoder ---
 
         /// <summary>
+        /// Huvudsidan är ingen dialog och ger inget resultat.
+        /// </summary>
+        public bool? DialogResult
+        {
+            get { return null; }
+        }
+
+        public void Close()
+        {
+            RaiseEvent(new RoutedEventArgs(OnCloseEvent));
+        }
+
+        /// <summary>
         /// Visar startsidans inställningar: åtgärdsknapparna och orsakskoderna efter rad och kolumn.
+        /// Anropas även från pingens tråd (inaktivitet i StartWindow) och utförs då på huvudsidans egen tråd.
         /// </summary>
         public void ApplySettings(IInstallningarStartsidaresultat settings)
         {
+            if (!this.Dispatcher.CheckAccess())
+            {
+                this.Dispatcher.Invoke(new Action(() => ApplySettings(settings)));
+                return;
+            }
+
             panel_Action.ApplySettings(settings);
 
             m_Orsakskoder = settings.Orsakskoder ?? new IOrsakskodEntity[0];
@@ -332,6 +365,7 @@ namespace Tidterminal.Huvudsida
 
         /// <summary>
         /// Hämtar och tömmer inmatningen; saknas den visas ett meddelande och null returneras.
+        /// Föregående persons namn töms, så att det inte visas över nästa persons paneler.
         /// </summary>
         private string TaAnstallningsstrang()
         {
@@ -343,6 +377,7 @@ namespace Tidterminal.Huvudsida
             }
 
             ResetInformationDisplay(true);
+            m_Start.SetPersonNamn(string.Empty);
             return anstallningsstrang;
         }
 

@@ -24,6 +24,9 @@ namespace Tidterminal.Valkommenpanel
             m_Timer.Interval = new TimeSpan(0, 0, 1);
             m_Timer.Tick += (sender, e) => SetTime(AdjustedTime.Now);
             m_Timer.Start();
+
+            // StartWindow tar ofta bort panelen utan att stänga den (omladdning); klockan ska inte gå vidare då
+            Unloaded += (sender, e) => m_Timer.Stop();
         }
 
         public event RoutedEventHandler OnClose
