@@ -184,6 +184,17 @@ namespace Tidterminal.Tests.Offline
             Assert.Equal(2, m_Klient.HamtaOrsakskoder("1001").Orsakskoder.Length);
             Assert.Single(m_Klient.HamtaInstallningarStartsida().Orsakskoder);
             Assert.Equal(4, m_Klient.HamtaKonteringsbegrepp("1001", 7, 10, 0).Konteringsbegrepp.Length);
+
+            // Regeln utan PROJ, sedan ingen regel alls i cachen: konteringen svarar med status
+            Guid utanProj = Guid.NewGuid();
+            m_Klient.CacheArbetstidsreglerAndOrsakskoder(new ArbetstidsreglerResultat { Arbetstidsregler = new IArbetstidsregelEntity[] { new ArbetstidsregelEntity {
+                ID = 5, RegNrArbregler = 10, Orsakskoder = new IOrsakskodEntity[] { Kod("Sjuk", OrsakskodTyp.Franvaro, 51) } } } }, utanProj);
+            m_Klient.TruncateArbetstidsreglerAndOrsakskoder(utanProj);
+            Assert.Equal(EnumKonteringsrubrikresultatStatus.WorkRuleNotExist, m_Klient.HamtaKonteringsrubriker("1001").Status);
+            Guid utanRegel = Guid.NewGuid();
+            m_Klient.CacheArbetstidsreglerAndOrsakskoder(new ArbetstidsreglerResultat { Arbetstidsregler = new IArbetstidsregelEntity[0] }, utanRegel);
+            m_Klient.TruncateArbetstidsreglerAndOrsakskoder(utanRegel);
+            Assert.Equal(EnumKonteringsrubrikresultatStatus.WorkRuleNotExist, m_Klient.HamtaKonteringsrubriker("1001").Status);
         }
 
         [Fact]
@@ -212,6 +223,7 @@ namespace Tidterminal.Tests.Offline
             Assert.Equal(new[] { Riktning.In, Riktning.Ut }, stamplingar.Select(s => s.Riktning).ToArray());
             Assert.Equal("P-100", stamplingar[0].Konteringsinformation.Single().Value.Varde);
             Assert.Equal(1, stamplingar[0].P_ID);
+            Assert.Equal(stamplingar[0].UniqueIDOfflinestampling, m_Klient.HamtaStamplingar(1).Single().UniqueIDOfflinestampling);
 
             // Servern tog emot den första men inte den andra: bara den första raderas, force raderar resten
             var status = new OfflinestamplingResultat { OfflinestamplingarStatus = new Dictionary<string, bool> {

@@ -709,7 +709,12 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
             ARBREGLER arbregel = HamtaArbetstidsregel(person.LOP_NR_ARBREGLER.Value);
             using (TidterminalDatabaseEntities ctx = new TidterminalDatabaseEntities(this.EntityConnectionString))
             {
-                STAMPLINGSKODER ors = ctx.STAMPLINGSKODER.FirstOrDefault(o => o.STAMPLINGSKOD_TXT == "PROJ" && o.REG_NR_STAMPKOD == arbregel.REG_NR_ARBREGLER);
+                STAMPLINGSKODER ors = arbregel == null ? null : ctx.STAMPLINGSKODER.FirstOrDefault(o => o.STAMPLINGSKOD_TXT == "PROJ" && o.REG_NR_STAMPKOD == arbregel.REG_NR_ARBREGLER);
+                if (ors == null)
+                {
+                    konteringsrubrikresultat.Status = EnumKonteringsrubrikresultatStatus.WorkRuleNotExist;
+                    return konteringsrubrikresultat;
+                }
                 konteringsrubrikresultat.ProjektTidOrsakskodID = ors.LOP_NR_STAMPKOD;
 
                 var rubrikers = (from rub in ctx.KONTRUB where rub.FTG_NR == person.FTG_NR select new KonteringsrubrikEntity { ID = rub.LOP_NR_KONTRUB, FtgNr = rub.FTG_NR, Namn = rub.NAMN }).ToArray();
@@ -763,7 +768,7 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
 
             using (TidterminalDatabaseEntities ctx = new TidterminalDatabaseEntities(this.EntityConnectionString))
             {
-                var stamplingQuery = (ctx.STAMPLINGAR.Top("50").Include("STAMPLING_KONTRUB").OrderBy(sta => sta.TIDPUNKT));
+                var stamplingQuery = (ctx.STAMPLINGAR.Include("STAMPLING_KONTRUB").OrderBy(sta => sta.TIDPUNKT).Take(count));
                 List<OfflinestamplingEntity> stampl = new List<OfflinestamplingEntity>(stamplingQuery.Count());
                 foreach (STAMPLINGAR item in stamplingQuery)
                 {
