@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Orsakskoder;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Linq;
 using System.Windows;
 
@@ -40,6 +41,10 @@ namespace Tidterminal.Plugin
             if (!File.Exists(filename))
                 return;
 
+            bool verifierad = false;
+            if (!StrongNameSignatureVerificationEx(filename, true, ref verifierad) || !verifierad)
+                return;
+
             Assembly pluginAssembly = Assembly.UnsafeLoadFrom(filename);
             if (!AreEqual(Assembly.GetExecutingAssembly().GetName().GetPublicKey(), pluginAssembly.GetName().GetPublicKey()))
                 return;
@@ -61,6 +66,13 @@ namespace Tidterminal.Plugin
                 }
             }
         }
+
+        /// <summary>
+        /// Kontrollerar filens starka namn: signaturen verifieras mot den publika nyckel som filen bär.
+        /// </summary>
+        [DllImport("mscoree.dll", CharSet = CharSet.Unicode)]
+        [return: MarshalAs(UnmanagedType.U1)]
+        private static extern bool StrongNameSignatureVerificationEx(string wszFilePath, [MarshalAs(UnmanagedType.U1)] bool fForceVerification, [MarshalAs(UnmanagedType.U1)] ref bool pfWasVerified);
 
         private bool AreEqual(byte[] arr1, byte[] arr2)
         {

@@ -20,6 +20,7 @@ namespace Tidterminal.Kontering
         {
             Anstallningsstrang = string.Empty;
             ValdKontering = new Dictionary<IKonteringsrubrikEntity, IKonteringsbegreppEntity?>();
+            ForegaendeKontering = new Dictionary<IKonteringsrubrikEntity, IKonteringsbegreppEntity?>();
             ProjekttidOrsakskodID = -1;
             AntalRubriker = 0;
         }

@@ -104,7 +104,7 @@ namespace Tidterminal.Kontering
 
                 foreach (var kontering in m_ValdKontering)
                 {
-                    if (kontering.Key.ID == konteringsRubrik.ID)
+                    if (kontering.Key.ID == konteringsRubrik.ID && kontering.Value != null)
                     {
                         labelBegrepp.Text = kontering.Value.Namn;
                         labelBegrepp.Foreground = System.Windows.Media.Brushes.White;

@@ -547,7 +547,11 @@ namespace Tidterminal
                 System.Threading.Thread.Sleep(delay);
                 this.Login();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Logging.LogError(Source.SERVER, "Inloggningen misslyckades.", ex);
+                m_PingTimer.Start();
+            }
         }
 
         private void EnableControls(bool enable)
@@ -1050,8 +1054,8 @@ namespace Tidterminal
                 Thread.Sleep(5);
 
                 int[] konteringsRubrikIDs = konteringar.Konteringsrubriker.Select(kon => kon.ID).Distinct().ToArray();
-                m_OfflineClient.HamtaForetagGroupByRegNrKonteringar();
-                foreach (int foretagsnummer in allConKalendarieRegNrs)
+                int[] allConKonteringarRegNrs = m_OfflineClient.HamtaForetagGroupByRegNrKonteringar();
+                foreach (int foretagsnummer in allConKonteringarRegNrs)
                 {
                     int page3 = 0;
                     int countPerPage2 = 200;
@@ -1710,7 +1714,7 @@ namespace Tidterminal
                     return;
                 }
 
-                if (currentLoginStatus != resultat.Status)
+                if (resultat != null && currentLoginStatus != resultat.Status)
                 {
                     this.Login();
                     return;
@@ -1723,7 +1727,7 @@ namespace Tidterminal
                     }
                 }
 
-                if (resultat.Status == Inloggningsstatus.Auktoriserad && this.CheckIfCacheRefresh(resultat))
+                if (resultat != null && resultat.Status == Inloggningsstatus.Auktoriserad && this.CheckIfCacheRefresh(resultat))
                 {
                     this.AsyncRefreshCache();
                 }
@@ -1785,7 +1789,7 @@ namespace Tidterminal
             bool forceReload = false;
             // Uppdaterar
 
-            if (resultat.UpdateTime != null)
+            if (resultat != null && resultat.UpdateTime != null)
             {
                 if (CheckIfUpdate(resultat))
                 {
@@ -1847,7 +1851,7 @@ namespace Tidterminal
                 forceReload = true;
             }
 
-            if (forceReload && this.IsActiveStatus(resultat.Status))
+            if (forceReload && resultat != null && this.IsActiveStatus(resultat.Status))
             {
                 this.EnableControls(true);
                 this.ReloadTidterminal();
@@ -2005,7 +2009,7 @@ namespace Tidterminal
                 {
                     DateTime? scheduledUpdateTime = resultat.Servertid.Value.Date.Add((TimeSpan)resultat.UpdateTime);
                     //Ska detta göras nu
-                    if (latestUpdate < scheduledUpdateTime)
+                    if (latestUpdate < scheduledUpdateTime && scheduledUpdateTime <= resultat.Servertid)
                     {
                         return true;
                     }

@@ -73,7 +73,7 @@ namespace Tidterminal.PlaneradFranvaro
 
         private void cal_SelectedDatesChanged(object sender, SelectionChangedEventArgs e)
         {
-            KodButton.IsEnabled = !(calFrom.SelectedDate.Value > calTo.SelectedDate.Value);
+            KodButton.IsEnabled = calFrom.SelectedDate.HasValue && calTo.SelectedDate.HasValue && !(calFrom.SelectedDate.Value > calTo.SelectedDate.Value);
             UpdateraPlaneraText();
         }
 
@@ -149,7 +149,7 @@ namespace Tidterminal.PlaneradFranvaro
 
         private void UpdateraPlaneraText()
         {
-            if (calFrom.SelectedDate.Value > calTo.SelectedDate.Value)
+            if (!calFrom.SelectedDate.HasValue || !calTo.SelectedDate.HasValue || calFrom.SelectedDate.Value > calTo.SelectedDate.Value)
             {
                 lb_PlaneraText.Text = "Inget giltigt datumintervall.";
                 return;
