@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
@@ -250,8 +249,7 @@ namespace Cydemex.TalroZa.Tidterminal.Loggning
                     // Förra månaden, vars fil ska sparas
                     string deleteMonthNumber;
 
-                    DateTime tempTime = DateTime.Now.AddMonths(-1);
-                    deleteMonthNumber = tempTime.Month.ToString();
+                    deleteMonthNumber = DateTime.Now.AddMonths(-1).Month.ToString();
 
                     // Loggfilernas namn
                     string deleteFileName = GetSourceName(source) + deleteMonthNumber + ".log";
@@ -260,10 +258,7 @@ namespace Cydemex.TalroZa.Tidterminal.Loggning
                     try
                     {
                         // Ta bort äldre månadsfiler, förra månadens fil sparas
-                        List<string> filesToAttend = new List<string>(16);
-                        filesToAttend.AddRange(Directory.GetFiles(Path.GetTempPath(), GetSourceName(source) + "*.log", SearchOption.TopDirectoryOnly));
-
-                        foreach (string nextFile in filesToAttend)
+                        foreach (string nextFile in Directory.GetFiles(Path.GetTempPath(), GetSourceName(source) + "*.log", SearchOption.TopDirectoryOnly))
                         {
                             if (Path.GetFileName(nextFile).Equals(eventlogFile, StringComparison.CurrentCultureIgnoreCase))
                             {
