@@ -7,7 +7,7 @@ using Xunit;
 namespace Tidterminal.Tests
 {
     /// <summary>
-    /// J14: loggning till månadsfiler i temp-katalogen (testernas temp-katalog, se Tidterminal.runsettings)
+    /// Loggning till månadsfiler i temp-katalogen (testernas temp-katalog, se Tidterminal.runsettings)
     /// </summary>
     public class LoggningTests
     {
