@@ -40,7 +40,7 @@ namespace Cydemex.TalroZa.Tidterminal.Entities.Inloggning
 
 
         public Inloggningsresultat(Inloggningsstatus resultat)
-            : this(resultat, default(TicketEntity), "", default(DateTime?), default(Guid), default(bool), default(Temastatus), default(bool), true) { }
+            : this(resultat, null, "", null, Guid.Empty, false, Temastatus.Standad, false, true) { }
 
         public Inloggningsresultat(Inloggningsstatus resultat, TicketEntity ticket, string databaslosenord, DateTime? servertid, Guid aliasGuid, bool endastKortinmating, Temastatus tema, bool visaValkomstsida, bool filtreraInledandeNollor)
         {

@@ -52,7 +52,7 @@ namespace Cydemex.TalroZa.Tidterminal.Entities.Inloggning
         }
 
         public Pingresultat(Inloggningsstatus status, DateTime? servertid)
-            : this(status, servertid, default(TimeSpan?), default(TimeSpan?), default(TimeSpan?), default(Temastatus), false, true) { }
+            : this(status, servertid, null, null, null, Temastatus.Standad, false, true) { }
 
         public Pingresultat(Inloggningsstatus status)
             : this(status, null) { }
