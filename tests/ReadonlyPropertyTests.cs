@@ -4,7 +4,7 @@ using Xunit;
 namespace Tidterminal.Tests
 {
     /// <summary>
-    /// L2: ReadonlyProperty&lt;T&gt; med implicita omvandlingar och skrivskyddsflaggan
+    /// ReadonlyProperty&lt;T&gt; med implicita omvandlingar och skrivskyddsflaggan
     /// </summary>
     public class ReadonlyPropertyTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace Tidterminal.Tests
 {
     /// <summary>
-    /// L1: schemaläggarens DTO:er kopierar en triggers inställningar och skriver tillbaka dem
+    /// Schemaläggarens DTO:er kopierar en triggers inställningar och skriver tillbaka dem
     /// </summary>
     public class SchemalaggningTests
     {
