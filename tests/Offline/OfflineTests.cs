@@ -25,7 +25,7 @@ using Xunit;
 namespace Tidterminal.Tests.Offline
 {
     /// <summary>
-    /// J8, J9, J13: offlinecachen genom TidterminalSqlCEClient som StartWindow använder den (SetUpDataStore, RefreshCache,
+    /// Offlinecachen genom TidterminalSqlCEClient som StartWindow använder den (SetUpDataStore, RefreshCache,
     /// offlinestämpling och synkronisering). Varje test har en egen databas under en egen temporär LocalApplicationData.
     /// Företag 1 (kalendarieregister 10, konteringsregister 20); Anna 1001 (kort ABC123, regel 5 kräver kontering), Bertil 1002 (ingen regel).
     /// </summary>

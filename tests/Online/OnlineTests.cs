@@ -20,7 +20,7 @@ using Xunit;
 namespace Tidterminal.Tests.Online
 {
     /// <summary>
-    /// J1-J10 online: TidterminalServiceClient som StartWindow och logiken använder den, mot serverns ställföreträdare.
+    /// Online: TidterminalServiceClient som StartWindow och logiken använder den, mot serverns ställföreträdare.
     /// Exempeldatan: 1001 Anna (regel 1, närstående, saldo, meddelanden, ingen pinkod), 1002 Bertil (regel 2 kräver orsakskod
     /// och kontering, pinkod 4711), 1003 Cecilia (inne), 1005 Eva (extern), 2001 Fredrik (företag 2, pass 2).
     /// </summary>
