@@ -19,9 +19,9 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
     IKonteringsbegreppresultat HamtaKonteringsbegrepp(string anstallningsstrang, int konteringsrubrikID, int pageSize, int pageNumber);
     IKonteringsbegreppresultat HamtaSpecifiktKonteringsbegrepp(string anstallningsstrang, int konteringsrubrikID, string varde);
     ITidigareStamplingarResultat HamtaTidigareStamplingar(string anstallningsstrang, DateTime franDatum, DateTime tillDatum);
-    IMeddelandeResultat HamtaMeddelandeResultat(string anstallningsstrand, DateTime franDatum, int pageSize, int pageNumber, bool updateStatus);
+    IMeddelandeResultat HamtaMeddelandeResultat(string anstallningsstrang, DateTime franDatum, int pageSize, int pageNumber, bool updateStatus);
     Boolean KontrolleraNyaMeddelanden(string anstallningsstrang, DateTime franDatum);
-    void RaderaMeddelande(string anstallningssrang, string UniqueID);
+    void RaderaMeddelande(string anstallningsstrang, string UniqueID);
     int HamtaAntalMeddelandesidor(string anstallningsstrang, DateTime fromDate, int sidStorlek);
     void UppdateraMeddelandStatus(string anstallningsstrang, DateTime fromDate, DateTime toDate, bool status);
   }

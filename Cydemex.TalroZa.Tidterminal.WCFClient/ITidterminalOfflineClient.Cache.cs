@@ -23,7 +23,7 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
 
         void CacheKonteringsbegrepp(IKonteringsbegreppresultat konteringsbegreppresultat, int? regNrKontering, int? foretagsnummer, Guid guid);
 
-        void CacheInstallningar(IInstallningarStartsidaresultat installninarstartsidarerultat);
+        void CacheInstallningar(IInstallningarStartsidaresultat installningarstartsidaresultat);
 
         void TruncateArbetstidsreglerAndOrsakskoder(Guid guid);
 

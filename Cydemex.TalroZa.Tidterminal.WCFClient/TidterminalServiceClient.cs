@@ -668,13 +668,13 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
         /// <summary>
         /// Hämtar alla meddelanden fram till ett specifikt datum.
         /// </summary>
-        public IMeddelandeResultat HamtaMeddelandeResultat(string anstallningsstrand, DateTime franDatum, int pageSize, int pageNumber, bool updateStatus)
+        public IMeddelandeResultat HamtaMeddelandeResultat(string anstallningsstrang, DateTime franDatum, int pageSize, int pageNumber, bool updateStatus)
         {
             if (m_Inloggningsticket == null)
                 throw new InvalidOperationException("Ticket inte mottagen.");
 
             ITidterminal client = m_ProxyContainer.GetProxy();
-            return TicketSafeInvoke(() => client.HamtaMeddelanden(m_Inloggningsticket, anstallningsstrand, franDatum, pageSize, pageNumber, updateStatus));
+            return TicketSafeInvoke(() => client.HamtaMeddelanden(m_Inloggningsticket, anstallningsstrang, franDatum, pageSize, pageNumber, updateStatus));
         }
 
         public bool KontrolleraNyaMeddelanden(string anstallningsstrang, DateTime franDatum)
@@ -801,15 +801,15 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
         /// <summary>
         /// Tar bort ett meddelande.
         /// </summary>
-        /// <param name="anstallningssrang"> anställningsnumret på den anställda som ska ta bort det valda meddelandet </param>
+        /// <param name="anstallningsstrang"> anställningsnumret på den anställda som ska ta bort det valda meddelandet </param>
         /// <param name="UniqueID"> identifiera vilket meddelande som skall tas bort </param>
-        public void RaderaMeddelande(string anstallningssrang, string UniqueID)
+        public void RaderaMeddelande(string anstallningsstrang, string UniqueID)
         {
             if (m_Inloggningsticket == null)
                 throw new InvalidOperationException("Ticket inte mottagen.");
 
             ITidterminal client = m_ProxyContainer.GetProxy();
-            TicketSafeInvoke(() => client.RaderaMeddelande(m_Inloggningsticket, anstallningssrang, UniqueID));
+            TicketSafeInvoke(() => client.RaderaMeddelande(m_Inloggningsticket, anstallningsstrang, UniqueID));
         }
 
 

@@ -321,8 +321,8 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
         /// Denna metod sparar ned systemupplägg för aktuell tidterminal med orsakskoder för lokalen, grundinställningar för tidterminalen,
         /// knappkonfigurationerna och de alternativa haltiddknapparna.
         /// </summary>
-        /// <param name="installninarstartsidarerultat">Installningarresultatet.</param>
-        public void CacheInstallningar(IInstallningarStartsidaresultat installninarstartsidarerultat)
+        /// <param name="installningarstartsidaresultat">Installningarresultatet.</param>
+        public void CacheInstallningar(IInstallningarStartsidaresultat installningarstartsidaresultat)
         {
             lock (m_SyncRoot)
             {
@@ -346,19 +346,19 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
                                 ctx.DeleteObject(stamplingsKod);
                             }
                             ctx.SaveChanges();
-                            foreach (var inst in installninarstartsidarerultat.Knappar)
+                            foreach (var inst in installningarstartsidaresultat.Knappar)
                             {
                                 INSTALLNINGARKNAPPAR currentKnapp = INSTALLNINGARKNAPPAR.CreateINSTALLNINGARKNAPPAR(inst.Namn, inst.Value);
                                 ctx.AddToINSTALLNINGARKNAPPAR(currentKnapp);
                             }
 
-                            foreach (var inst in installninarstartsidarerultat.CustomKnappar)
+                            foreach (var inst in installningarstartsidaresultat.CustomKnappar)
                             {
                                 INSTALLNINGARCUSTOMKNAPPAR currentKnapp = INSTALLNINGARCUSTOMKNAPPAR.CreateINSTALLNINGARCUSTOMKNAPPAR(inst.Namn, inst.Value);
                                 ctx.AddToINSTALLNINGARCUSTOMKNAPPAR(currentKnapp);
                             }
 
-                            foreach (var item in installninarstartsidarerultat.Orsakskoder)
+                            foreach (var item in installningarstartsidaresultat.Orsakskoder)
                             {
                                 STAMPLINGSKODER stamplingskodNew = STAMPLINGSKODER.CreateSTAMPLINGSKODER(
                                     item.ID, 0, (int)item.OrsakskodTyp, item.Namn, item.KravNarstaende, Guid.NewGuid(), true,item.RegNr);
@@ -368,7 +368,7 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
                             }
 
                             int countSave = ctx.SaveChanges();
-                            int countData = installninarstartsidarerultat.Knappar.Count() + installninarstartsidarerultat.CustomKnappar.Count() + installninarstartsidarerultat.Orsakskoder.Count();
+                            int countData = installningarstartsidaresultat.Knappar.Count() + installningarstartsidaresultat.CustomKnappar.Count() + installningarstartsidaresultat.Orsakskoder.Count();
                             if (countSave != countData)
                             {
                                 throw new Exception("Fel vid skapande av cache.");
@@ -806,14 +806,14 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
         /// <summary>
         /// Denna metod tar bort vald offlinestämplingarna i databasen som sökts upp.
         /// </summary>
-        /// <param name="offlinestamplingRessultat">Offline resultatet som har Guid som key och boolean om den är exporterad eller inte som value.</param>
+        /// <param name="offlineStamplingResultat">Offline resultatet som har Guid som key och boolean om den är exporterad eller inte som value.</param>
         /// <param name="force">Ska även icke exporterade offline-stämplingar raderas.</param>
-        public void RaderaStamplingar(IOfflinestamplingResultat offlinestamplingRessultat, bool force)
+        public void RaderaStamplingar(IOfflinestamplingResultat offlineStamplingResultat, bool force)
         {
             using (TidterminalDatabaseEntities ctx = new TidterminalDatabaseEntities(this.EntityConnectionString))
             {
                 ctx.Connection.Open();
-                foreach (KeyValuePair<string, bool> kvp in offlinestamplingRessultat.OfflinestamplingarStatus)
+                foreach (KeyValuePair<string, bool> kvp in offlineStamplingResultat.OfflinestamplingarStatus)
                 {
                     if (kvp.Value | force)
                     {
@@ -1116,7 +1116,7 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
         /// <summary>
         /// Meddelanden sparas inte i cachen, så offline finns inga.
         /// </summary>
-        public IMeddelandeResultat HamtaMeddelandeResultat(string anstallningsstrand, DateTime franDatum, int pageSize, int pageNumber, bool updateStatus)
+        public IMeddelandeResultat HamtaMeddelandeResultat(string anstallningsstrang, DateTime franDatum, int pageSize, int pageNumber, bool updateStatus)
         {
             return new MeddelandeResultat { Medelanden = new IMeddelande[0] };
         }
@@ -1132,7 +1132,7 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
         /// <summary>
         /// Meddelanden sparas inte i cachen, så offline finns inget att radera.
         /// </summary>
-        public void RaderaMeddelande(string anstallningssrang, string UniqueID)
+        public void RaderaMeddelande(string anstallningsstrang, string UniqueID)
         {
         }
 
