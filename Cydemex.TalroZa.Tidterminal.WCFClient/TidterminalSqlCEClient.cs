@@ -52,8 +52,8 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
                 throw new ArgumentException(aliasGuid.ToString());
             }
 
-            String AliasGuid = m_DatabaseNamePrefix + "_" + aliasGuid.ToString() + "." + m_DatabaseFileEnding;
-            m_DatabaseName = Path.Combine(m_DataPath, AliasGuid);
+            String databasfilnamn = m_DatabaseNamePrefix + "_" + aliasGuid.ToString() + "." + m_DatabaseFileEnding;
+            m_DatabaseName = Path.Combine(m_DataPath, databasfilnamn);
             m_ConnectionString = String.Format("Data Source={0};Locale Identifier=1053;Flush Interval=5;Password={1}", m_DatabaseName, databaslosen);
         }
 
@@ -278,14 +278,14 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
                 using (TidterminalDatabaseEntities ctx = new TidterminalDatabaseEntities(this.EntityConnectionString))
                 {
                     ctx.Connection.Open();
-                    foreach (ARBREGLER stamprubrik in ctx.ARBREGLER.Where(arb => arb.LOP_NR_CACHE != guid))
+                    foreach (ARBREGLER arbregel in ctx.ARBREGLER.Where(arb => arb.LOP_NR_CACHE != guid))
                     {
-                        ctx.DeleteObject(stamprubrik);
+                        ctx.DeleteObject(arbregel);
                     }
                     ctx.SaveChanges();
-                    foreach (ARBREGLER stamprubrik in ctx.ARBREGLER)
+                    foreach (ARBREGLER arbregel in ctx.ARBREGLER)
                     {
-                        stamprubrik.AKTIV_CACHE = true;
+                        arbregel.AKTIV_CACHE = true;
                     }
                     ctx.SaveChanges();
                     ctx.Connection.Close();
