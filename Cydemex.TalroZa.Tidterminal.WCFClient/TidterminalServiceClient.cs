@@ -161,11 +161,11 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
             return uri.DnsSafeHost + uri.Port.ToString();
         }
 
-        private T TicketSafeInvoke<T>(Func<T> test)
+        private T TicketSafeInvoke<T>(Func<T> anrop)
         {
             try {
  
-                return test();
+                return anrop();
             }
             catch (System.ServiceModel.FaultException<System.ServiceModel.ExceptionDetail> e)
             {
@@ -175,16 +175,16 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
                     Login(m_CachedKlientinformation);
                 }
 
-                return test();
+                return anrop();
 
             }
         }
 
-        private void TicketSafeInvoke(Action test)
+        private void TicketSafeInvoke(Action anrop)
         {
             try
             {
-                test();
+                anrop();
             }
             catch (System.ServiceModel.FaultException<System.ServiceModel.ExceptionDetail> e)
             {
@@ -193,7 +193,7 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
                 {
                     Login(m_CachedKlientinformation);
                 }
-                test();
+                anrop();
 
             }
         }
