@@ -327,7 +327,7 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
 
                 LoginCompleted(inloggningsresultat, stopwatch.ElapsedMilliseconds);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 Logging.LogInformation(Source.TidterminalServiceClient, "Fel vid inloggning");
                 LoginCompleted(null, 0);

@@ -498,7 +498,6 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
             {
                 var anstalldOchForetag = from arb in ctx.ANSTALLD.AsEnumerable() join ftg in ctx.FORETAG.AsEnumerable() on arb.FTG_NR equals ftg.FTG_NR select new { arb = arb, ftg = ftg };
                 var arbregler = (from arb in anstalldOchForetag where arb.arb.AKTIV_CACHE == true && arb.ftg.REG_NR == regNrKontering && arb.arb.LOP_NR_ARBREGLER != null && arb.arb.LOP_NR_ARBREGLER > 0 orderby (arb.arb.LOP_NR_ARBREGLER ?? 0) select (int)arb.arb.LOP_NR_ARBREGLER).Distinct();
-                int countAnst = arbregler.Count();
                 return arbregler.ToList().ToArray();
             }
         }
