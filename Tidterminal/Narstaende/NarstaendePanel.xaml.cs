@@ -13,9 +13,9 @@ using System.Windows.Media;
 
 namespace Tidterminal.Narstaende
 {
-    public partial class NarstanedePanel : UserControl, IUIClosable
+    public partial class NarstaendePanel : UserControl, IUIClosable
     {
-        public static readonly RoutedEvent OnCloseEvent = EventManager.RegisterRoutedEvent("OnClose", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(NarstanedePanel));
+        public static readonly RoutedEvent OnCloseEvent = EventManager.RegisterRoutedEvent("OnClose", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(NarstaendePanel));
         INarstaendeEntity[] m_Narstaende;
         private int m_NarstaendeID = -1;
 
@@ -23,7 +23,7 @@ namespace Tidterminal.Narstaende
 
         const int MAXPAGECOUNT = 20;
 
-        public NarstanedePanel(Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Narstaende.INarstaendeEntity[] narstaende)
+        public NarstaendePanel(Cydemex.TalroZa.PrideVan.Tidterminal.Entities.Narstaende.INarstaendeEntity[] narstaende)
         {
             InitializeComponent();
 

@@ -243,7 +243,7 @@ namespace Tidterminal.Stampling
 
 			if (narstaendeResultat.Narstaende.Length > 0)
 			{
-				NarstanedePanel p = new NarstanedePanel(narstaendeResultat.Narstaende);
+				NarstaendePanel p = new NarstaendePanel(narstaendeResultat.Narstaende);
 				m_Parent.ShowModal(p, narstaendeCallback =>
 				                                      	{
 				                                      		if (p.NarstaendeID > 0)
