@@ -34,7 +34,7 @@ namespace Tidterminal.Arbetspass
                 return;
             }
 
-            var panel = new ValjArbetstpassPanel();
+            var panel = new ValjArbetspassPanel();
             panel.Init(valbaraArbetspass.Arbetspass, dagensArbetspass.Arbetspass, state);
             m_Parent.ShowModal(panel, (c) =>
             {

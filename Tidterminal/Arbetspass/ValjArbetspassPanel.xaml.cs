@@ -14,10 +14,10 @@ using System.Windows.Input;
 
 namespace Tidterminal.Arbetspass {
     /// <summary>
-    /// Interaction logic for ValjArbetstpasspanel.xaml
+    /// Interaction logic for ValjArbetspassPanel.xaml
     /// </summary>
-    public partial class ValjArbetstpassPanel : System.Windows.Controls.UserControl, IUIClosable {
-        public static readonly RoutedEvent OnCloseEvent = EventManager.RegisterRoutedEvent("OnClose", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(ValjArbetstpassPanel));
+    public partial class ValjArbetspassPanel : System.Windows.Controls.UserControl, IUIClosable {
+        public static readonly RoutedEvent OnCloseEvent = EventManager.RegisterRoutedEvent("OnClose", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(ValjArbetspassPanel));
 
         public event RoutedEventHandler OnClose {
             add {
@@ -26,11 +26,11 @@ namespace Tidterminal.Arbetspass {
                         throw new ArgumentException("OnClose only supports a single listener");
                     }
                     this.m_InvocationItem = value;
-                    this.AddHandler(ValjArbetstpassPanel.OnCloseEvent, value);
+                    this.AddHandler(ValjArbetspassPanel.OnCloseEvent, value);
                 }
             }
             remove {
-                this.RemoveHandler(ValjArbetstpassPanel.OnCloseEvent, value);
+                this.RemoveHandler(ValjArbetspassPanel.OnCloseEvent, value);
             }
         }
 
@@ -43,7 +43,7 @@ namespace Tidterminal.Arbetspass {
 
         private const int MAXPAGECOUNT = 10;
 
-        public ValjArbetstpassPanel() {
+        public ValjArbetspassPanel() {
             this.InitializeComponent();
         }
 
@@ -234,7 +234,7 @@ namespace Tidterminal.Arbetspass {
         }
 
         private void RaiseCloseEvent() {
-            RoutedEventArgs newEventArgs = new RoutedEventArgs(ValjArbetstpassPanel.OnCloseEvent);
+            RoutedEventArgs newEventArgs = new RoutedEventArgs(ValjArbetspassPanel.OnCloseEvent);
             RaiseEvent(newEventArgs);
         }
     }
