@@ -8,7 +8,7 @@ using Xunit;
 namespace Tidterminal.Tests.Program
 {
     /// <summary>
-    /// Programmets WPF-fria delar: svaret på en nekad stämpling (J2) och serverjusterade klockan (J10).
+    /// Programmets WPF-fria delar: svaret på en nekad stämpling och serverjusterade klockan.
     /// </summary>
     public class ProgramTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tidterminal.Tests.Program
 {
     /// <summary>
-    /// J11: TufCore mot serverns ställföreträdare, som lämnar ut mappen updates bredvid sin datafil.
+    /// TufCore mot serverns ställföreträdare, som lämnar ut mappen updates bredvid sin datafil.
     /// Programmet (Tidterminal.exe) har version 1.0.0.0.
     /// </summary>
     public class UppdateringTests : IDisposable
