@@ -1746,7 +1746,7 @@ namespace Tidterminal
             {
                 foreach (object el in Detaljgrid.Children)
                 {
-                    if((el as Tidterminal.Common.Interfaces.IClosable) is Tidterminal.Common.Interfaces.IUIClosable)
+                    if(el is Tidterminal.Common.Interfaces.IUIClosable)
                     {
                         countUiClosableElement++;
                     }

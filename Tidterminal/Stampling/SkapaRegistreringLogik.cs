@@ -69,7 +69,7 @@ namespace Tidterminal.Stampling
 				VisaValjOrsakskod(stamplingsstate, medKontroll);
 			else
 			{
-				if (stamplingsstate.OrsakskodID <= 0 && (int)(stamplingsstate.OrsakskodTyp & (OrsakskodTyp.Franvaro | OrsakskodTyp.Ledighet)) == 0 && String.IsNullOrEmpty(stamplingsstate.OrsakskodNamn))
+				if (stamplingsstate.OrsakskodID <= 0 && (stamplingsstate.OrsakskodTyp & (OrsakskodTyp.Franvaro | OrsakskodTyp.Ledighet)) == 0 && String.IsNullOrEmpty(stamplingsstate.OrsakskodNamn))
 				{
 					m_Parent.ShowMessage("Orsakskod måste anges.", MessageBoxButton.OK, MessageBoxImage.Hand);
 					return;
