@@ -648,16 +648,13 @@ namespace Tidterminal
         {
             MeddelandePanel panel = new MeddelandePanel(message, buttons, image);
 
-            MessageBoxResult result = MessageBoxResult.None;
-            
             if (this.Dispatcher.Thread != Thread.CurrentThread)
             {
                 this.Dispatcher.Invoke(new Action(() =>
                 {
                     this.ShowModal(panel, (c) =>
                     {
-                        result = panel.Result;
-                        callbackMethod(result);
+                        callbackMethod(panel.Result);
                     });
                 }));
             }
@@ -665,8 +662,7 @@ namespace Tidterminal
             {
                 this.ShowModal(panel, (c) =>
                 {
-                    result = panel.Result;
-                    callbackMethod(result);
+                    callbackMethod(panel.Result);
                 });
             }
         }
@@ -829,8 +825,7 @@ namespace Tidterminal
 
             this.Dispatcher.Invoke(new Action(delegate()
             {
-                Inloggningsstatus status = newStatus;
-                switch (status)
+                switch (newStatus)
                 {
                     case default(Inloggningsstatus):
                         this.EnableControls(false);

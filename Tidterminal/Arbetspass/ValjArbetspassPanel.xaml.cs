@@ -181,7 +181,6 @@ namespace Tidterminal.Arbetspass {
                 gridContainer.Children.Add(tbText);
                 Grid.SetColumn(tbText, 6);
 
-                var binding = this.CreateFontBinding();
                 tbDivider.SetBinding(TextBlock.FontSizeProperty, this.CreateFontBinding());
                 tbFrom.SetBinding(TextBlock.FontSizeProperty, this.CreateFontBinding());
                 tbTo.SetBinding(TextBlock.FontSizeProperty, this.CreateFontBinding());

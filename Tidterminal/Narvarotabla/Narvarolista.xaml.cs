@@ -59,7 +59,6 @@ namespace Tidterminal.Narvarotabla
 
             //Add personer
             var personerPage = Personer.Take(pageNumber * PAGE_SIZE).Skip((pageNumber - 1) * PAGE_SIZE);
-            var ci = new CultureInfo("sv-SE");
             foreach (IPersonEntity person in personerPage)
             {
                 rowDefinition = new RowDefinition();
