@@ -124,7 +124,7 @@ namespace Tidterminal.Narvarotabla
                 }
                 m_Parent.ShowModal(narvarotablaProfil, c =>
                     {
-                        if (narvarotablaProfil.DialogResult == 0)
+                        if (narvarotablaProfil.DialogResult == ButtonAction.OK)
                         {
                             state.ValdProfil = narvarotablaProfil.ValdProfil;
                             if (state.ValdProfil == null)
