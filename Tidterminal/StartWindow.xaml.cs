@@ -1005,7 +1005,7 @@ namespace Tidterminal
                         maxPages = anstallda.PageCount;
                         page++;
 
-                        bool lastOne = ((i == Enumerable.Count(foretag.Foretag) - 1) && page >= maxPages);
+                        bool lastOne = ((i == foretag.Foretag.Count() - 1) && page >= maxPages);
                         m_OfflineClient.CacheAnstallda(anstallda, guid, lastOne);
                     }
                 }

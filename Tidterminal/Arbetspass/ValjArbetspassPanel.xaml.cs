@@ -189,7 +189,7 @@ namespace Tidterminal.Arbetspass {
                 gridContainer.ColumnDefinitions[3].SetBinding(ColumnDefinition.WidthProperty, this.CreatePercentageBinding());
                 gridContainer.ColumnDefinitions[5].SetBinding(ColumnDefinition.WidthProperty, this.CreatePercentageBinding());
 
-                tmp[i % MAXPAGECOUNT % MAXPAGECOUNT] = gridContainer;
+                tmp[i % MAXPAGECOUNT] = gridContainer;
             }
 
             foreach (UIElement ue in tmp) {
