@@ -1125,13 +1125,13 @@ namespace Tidterminal
             }
         }
 
-        private void CacheStatus(Guid guid, ThreadSafeValues m_ThreadSafeValues)
+        private void CacheStatus(Guid guid, ThreadSafeValues threadSafeValues)
         {
             m_OfflineClient.CacheStatus(guid,
-                    m_ThreadSafeValues.Inloggningsstatus,
-                    (int)m_ThreadSafeValues.Tema,
-                    m_ThreadSafeValues.VisaValkomstsida,
-                    m_ThreadSafeValues.FiltreraNollorKontering,
+                    threadSafeValues.Inloggningsstatus,
+                    (int)threadSafeValues.Tema,
+                    threadSafeValues.VisaValkomstsida,
+                    threadSafeValues.FiltreraNollorKontering,
                     AdjustedTime.Now);
         }
 
@@ -1423,9 +1423,9 @@ namespace Tidterminal
             ApplySettings(m_Settings);
         }
 
-        private void ApplySettings(IInstallningarStartsidaresultat m_Settings)
+        private void ApplySettings(IInstallningarStartsidaresultat settings)
         {
-            m_Huvudsida.ApplySettings(m_Settings);
+            m_Huvudsida.ApplySettings(settings);
         }
 
         private void UserInteraction()
