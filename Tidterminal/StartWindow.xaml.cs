@@ -1025,12 +1025,12 @@ namespace Tidterminal
 
                     int konteringsRegnr = foretag.Foretag.FirstOrDefault((ftg2) => ftg2.Foretagsnummer == regnr).Regnummer.FirstOrDefault((reg) => reg.Beskrivning == "Kalendarie").RegNr;
 
-                    int[] aRbeidsTidsregler = m_OfflineClient.HamtaArbetstidsreglerUnique(konteringsRegnr);
-                    maxPages2 = (int)Math.Ceiling((decimal)aRbeidsTidsregler.Length / maxCountPerPage);
+                    int[] arbetstidsregelIDs = m_OfflineClient.HamtaArbetstidsreglerUnique(konteringsRegnr);
+                    maxPages2 = (int)Math.Ceiling((decimal)arbetstidsregelIDs.Length / maxCountPerPage);
                     while (page2 < maxPages2)
                     {
                         var page2IndexList = new List<int>(maxCountPerPage);
-                        page2IndexList.AddRange(aRbeidsTidsregler.Skip(page2 * maxCountPerPage).Take(maxCountPerPage));
+                        page2IndexList.AddRange(arbetstidsregelIDs.Skip(page2 * maxCountPerPage).Take(maxCountPerPage));
 
                         while (page2IndexList.Count() < maxCountPerPage)
                         {
