@@ -151,9 +151,9 @@ namespace Tidterminal.Stampling
 						Resultathanterare helper = new Resultathanterare();
 
 						string helperText;
-						FelaktigStamplingAction hq = helper.GetFelaktigStamplingsAction(resultat, out helperText);
+						FelaktigStamplingAction atgard = helper.GetFelaktigStamplingsAction(resultat, out helperText);
 
-						switch (hq)
+						switch (atgard)
 						{
 							case FelaktigStamplingAction.Ingen:
 								m_Parent.ShowMessage(helperText, MessageBoxButton.OK, MessageBoxImage.Warning, result =>
