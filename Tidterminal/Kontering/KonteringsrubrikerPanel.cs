@@ -33,7 +33,7 @@ namespace Tidterminal.Kontering
         #region Members ----------------------------------------------------
 
         private IKonteringsrubrikEntity[] m_Konteringsrubriker;
-        private Cydemex.TalroZa.Tidterminal.Entities.Kontering.KonteringsrubrikEntity? m_ValdRubrikID;
+        private Cydemex.TalroZa.Tidterminal.Entities.Kontering.KonteringsrubrikEntity? m_ValdRubrik;
         private Dictionary<IKonteringsrubrikEntity, IKonteringsbegreppEntity?> m_ValdKontering;
 
         #endregion
@@ -137,8 +137,8 @@ namespace Tidterminal.Kontering
         /// </summary>
         public Cydemex.TalroZa.Tidterminal.Entities.Kontering.KonteringsrubrikEntity? ValdRubrik
         {
-            get { return m_ValdRubrikID; }
-            private set { m_ValdRubrikID = value; }
+            get { return m_ValdRubrik; }
+            private set { m_ValdRubrik = value; }
         }
 
         public bool? DialogResult
