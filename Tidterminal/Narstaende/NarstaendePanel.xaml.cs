@@ -66,7 +66,7 @@ namespace Tidterminal.Narstaende
             int offset = (page) * MAXPAGECOUNT;
 
             int end = Math.Min(m_Narstaende.Length, offset + MAXPAGECOUNT);
-            int rowcount = ButtonContainer.Columns;
+            int columnCount = ButtonContainer.Columns;
 
             ButtonContainer.Children.Clear();
             var grid = new UIElement[MAXPAGECOUNT];
@@ -82,9 +82,9 @@ namespace Tidterminal.Narstaende
                 button.Click += new SimpleButton.ClickDelegate(button_Click);
 
                 int column = (i % MAXPAGECOUNT * 2) / MAXPAGECOUNT;
-                int row = ((i % MAXPAGECOUNT) % (MAXPAGECOUNT / rowcount));
+                int row = ((i % MAXPAGECOUNT) % (MAXPAGECOUNT / columnCount));
 
-                grid[row * rowcount + column] = button;
+                grid[row * columnCount + column] = button;
             }
 
             foreach (UIElement element in grid)
