@@ -924,7 +924,7 @@ namespace Tidterminal
 
                 if (m_ThreadSafeValues.VisaValkomstsida)
                 {
-                    this.VisaValkommmenPanel(true);
+                    this.VisaValkommenPanel(true);
                 }
             }));
         }
@@ -1146,7 +1146,7 @@ namespace Tidterminal
             }));
         }
 
-        private void VisaValkommmenPanel(bool forceReload)
+        private void VisaValkommenPanel(bool forceReload)
         {
             this.Dispatcher.Invoke(new Action(() =>
             {

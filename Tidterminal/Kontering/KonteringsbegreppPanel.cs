@@ -58,7 +58,7 @@ namespace Tidterminal.Kontering
 
         #endregion
 
-        public KonteringsbegreppPanel(string anstallningsstrang, IKonteringsrubrikEntity konteringsRubrik, IKonteringsbegreppEntity? foregaendeKonteringsbegrepp, bool filreraInledandeNollor)
+        public KonteringsbegreppPanel(string anstallningsstrang, IKonteringsrubrikEntity konteringsRubrik, IKonteringsbegreppEntity? foregaendeKonteringsbegrepp, bool filtreraInledandeNollor)
         {
             this.InitializeComponent();
 
@@ -72,7 +72,7 @@ namespace Tidterminal.Kontering
             m_ValtKonteringsbegrepp = foregaendeKonteringsbegrepp;
             m_SparaForandringar = false;
             m_Anstallningsstrang = anstallningsstrang;
-            m_FiltreraInledandeNollor = filreraInledandeNollor;
+            m_FiltreraInledandeNollor = filtreraInledandeNollor;
         }
 
         #region Properties

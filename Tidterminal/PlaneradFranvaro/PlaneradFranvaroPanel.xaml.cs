@@ -74,7 +74,7 @@ namespace Tidterminal.PlaneradFranvaro
         private void cal_SelectedDatesChanged(object sender, SelectionChangedEventArgs e)
         {
             KodButton.IsEnabled = calFrom.SelectedDate.HasValue && calTo.SelectedDate.HasValue && !(calFrom.SelectedDate.Value > calTo.SelectedDate.Value);
-            UpdateraPlaneraText();
+            UppdateraPlaneraText();
         }
 
         internal void Init(IStart parent)
@@ -101,7 +101,7 @@ namespace Tidterminal.PlaneradFranvaro
                                    new System.Windows.Input.MouseButtonEventHandler(Abort_LeftMouseButtonDown), true);
             KodButton.AddHandler(MouseLeftButtonDownEvent,
                                  new System.Windows.Input.MouseButtonEventHandler(Kod_LeftMouseButtonDown), true);
-            UpdateraPlaneraText();
+            UppdateraPlaneraText();
 
             calFrom.SelectedDatesChanged -= new EventHandler<SelectionChangedEventArgs>(cal_SelectedDatesChanged);
             calTo.SelectedDatesChanged -= new EventHandler<SelectionChangedEventArgs>(cal_SelectedDatesChanged);
@@ -147,7 +147,7 @@ namespace Tidterminal.PlaneradFranvaro
             RaiseEvent(newEventArgs);
         }
 
-        private void UpdateraPlaneraText()
+        private void UppdateraPlaneraText()
         {
             if (!calFrom.SelectedDate.HasValue || !calTo.SelectedDate.HasValue || calFrom.SelectedDate.Value > calTo.SelectedDate.Value)
             {
