@@ -66,7 +66,7 @@ namespace Tidterminal.Registreringskod
             RaiseCloseEvent();
         }
 
-        private void ResizableWindow_Loaded(object sender, RoutedEventArgs e)
+        private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
             List<IOrsakskodEntity> orsakskoder = new List<IOrsakskodEntity>();
             orsakskoder.AddRange(Orsakskoder);
