@@ -200,7 +200,7 @@ namespace Tidterminal
 
                 m_PingTimer.Stop();
                 m_PingTimer.Interval = new TimeSpan(0, 0, 0, PING_INTERVAL_SECONDS);
-                m_PingTimer.Tick += new EventHandler(_pingTimer_Tick);
+                m_PingTimer.Tick += new EventHandler(m_PingTimer_Tick);
             }
             catch (Exception ex)
             {
@@ -1546,7 +1546,7 @@ namespace Tidterminal
             ShowMessage(versionStr + Environment.NewLine + contractVersionStr, MessageBoxButton.OK, MessageBoxImage.Information, result => { });
         }
 
-        private void _pingTimer_Tick(object sender, EventArgs e)
+        private void m_PingTimer_Tick(object sender, EventArgs e)
         {
             if (m_DisablePingAndLogingResponseForOnePing)
             {
