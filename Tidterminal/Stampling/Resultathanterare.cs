@@ -17,10 +17,10 @@ namespace Tidterminal.Stampling
                                 meddelandetext = "Ogiltigt registreringsmönster, Ut registrering saknas. Skapa In registrering ändå?";
                                 return FelaktigStamplingAction.SkapaUtanKontroll;
                         case Riktning.Ut:
-                                meddelandetext = string.Format("Det finns redan en Ut registrering som krockar med ny Ut registrering");
+                                meddelandetext = "Det finns redan en Ut registrering som krockar med ny Ut registrering";
                                 return FelaktigStamplingAction.AvbrytRegistrering;
                         case Riktning.ProjektstampaUt:
-                                meddelandetext = string.Format("Det finns ingen registrering som är giltig att registrera projekttiden på.");
+                                meddelandetext = "Det finns ingen registrering som är giltig att registrera projekttiden på.";
                                 return FelaktigStamplingAction.AvbrytRegistrering;
                         case Riktning.PlaneraFranvaro:
                                 if (resultat.Tidpunkt.Date.Equals(resultat.TidpunktSlut.Date))
@@ -66,12 +66,12 @@ namespace Tidterminal.Stampling
             case EnumStamplingsresultatStatus.SkaKodAngesMenIngenRiktning:
                 if(resultat.Riktning == Riktning.In)
                 {
-                    meddelandetext = string.Format("Din In registrering kräver en orsakskod. Var god att korrigera.");
+                    meddelandetext = "Din In registrering kräver en orsakskod. Var god att korrigera.";
                     return FelaktigStamplingAction.AngeOrsakskod;
                 }
                 else if(resultat.Riktning == Riktning.Ut)
                 {
-                    meddelandetext = string.Format("Din Ut registrering kräver en orsakskod. Var god att korrigera.");
+                    meddelandetext = "Din Ut registrering kräver en orsakskod. Var god att korrigera.";
                     return FelaktigStamplingAction.AngeOrsakskod;
                 }
                 else
