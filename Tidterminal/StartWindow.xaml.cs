@@ -194,9 +194,7 @@ namespace Tidterminal
                 }
                 catch
                 {
-#pragma warning disable 168
                 }
-#pragma warning restore 168
 
                 m_PingTimer.Stop();
                 m_PingTimer.Interval = new TimeSpan(0, 0, 0, PING_INTERVAL_SECONDS);
@@ -1370,8 +1368,6 @@ namespace Tidterminal
             }
             catch
             {
-#pragma warning disable 168
-#pragma warning restore 168
             }
 
             Thread.Sleep(PROCESSSEARCHSLEEPTIME);
