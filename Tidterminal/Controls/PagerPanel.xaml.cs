@@ -168,36 +168,36 @@ namespace Tidterminal.Controls
 
             if (this.EndpointBehaviour == EndpointBehaviour.None)
             {
-                bool framateb = (this.NumberOfPages > 1) && (!this.IsLastPage);
-                bool bakaterb = this.CurrentPage > 1;
+                bool framatEnabled = (this.NumberOfPages > 1) && (!this.IsLastPage);
+                bool bakatEnabled = this.CurrentPage > 1;
 
-                if (framateb != bn_frw.IsEnabled)
+                if (framatEnabled != bn_frw.IsEnabled)
                 {
-                    bn_frw.IsEnabled = framateb;
-                    bn_ffrw.IsEnabled = framateb;
+                    bn_frw.IsEnabled = framatEnabled;
+                    bn_ffrw.IsEnabled = framatEnabled;
                 }
 
-                if (bakaterb != bn_rew.IsEnabled)
+                if (bakatEnabled != bn_rew.IsEnabled)
                 {
-                    bn_rew.IsEnabled = bakaterb;
-                    bn_frew.IsEnabled = bakaterb;
+                    bn_rew.IsEnabled = bakatEnabled;
+                    bn_frew.IsEnabled = bakatEnabled;
                 }
             }
             else
             {
-                bool framateb = true;
-                bool bakaterb = true;
+                bool framatEnabled = true;
+                bool bakatEnabled = true;
 
-                if (framateb != bn_frw.IsEnabled)
+                if (framatEnabled != bn_frw.IsEnabled)
                 {
-                    bn_frw.IsEnabled = framateb;
-                    bn_ffrw.IsEnabled = framateb;
+                    bn_frw.IsEnabled = framatEnabled;
+                    bn_ffrw.IsEnabled = framatEnabled;
                 }
 
-                if (bakaterb != bn_rew.IsEnabled)
+                if (bakatEnabled != bn_rew.IsEnabled)
                 {
-                    bn_rew.IsEnabled = bakaterb;
-                    bn_frew.IsEnabled = bakaterb;
+                    bn_rew.IsEnabled = bakatEnabled;
+                    bn_frew.IsEnabled = bakatEnabled;
                 }
             }
         } // SetEnabled
