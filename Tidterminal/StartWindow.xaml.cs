@@ -1037,8 +1037,8 @@ namespace Tidterminal
 
                         page2++;
 
-                        var arbeidstidsregler = m_Client.HamtaOfflineArbetstidsregler(regnr, page2IndexList.ToArray());
-                        m_OfflineClient.CacheArbetstidsreglerAndOrsakskoder(arbeidstidsregler, guid);
+                        var arbetstidsregler = m_Client.HamtaOfflineArbetstidsregler(regnr, page2IndexList.ToArray());
+                        m_OfflineClient.CacheArbetstidsreglerAndOrsakskoder(arbetstidsregler, guid);
                     }
                     Thread.Sleep(5);
                 }
