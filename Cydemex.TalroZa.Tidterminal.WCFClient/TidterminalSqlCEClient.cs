@@ -716,10 +716,10 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient
                 }
                 konteringsrubrikresultat.ProjektTidOrsakskodID = ors.LOP_NR_STAMPKOD;
 
-                var rubrikers = (from rub in ctx.KONTRUB where rub.FTG_NR == person.FTG_NR select new KonteringsrubrikEntity { ID = rub.LOP_NR_KONTRUB, FtgNr = rub.FTG_NR, Namn = rub.NAMN }).ToArray();
+                var rubriker = (from rub in ctx.KONTRUB where rub.FTG_NR == person.FTG_NR select new KonteringsrubrikEntity { ID = rub.LOP_NR_KONTRUB, FtgNr = rub.FTG_NR, Namn = rub.NAMN }).ToArray();
                 konteringsrubrikresultat.Personnamn = person.NAMN;
                 konteringsrubrikresultat.Status = EnumKonteringsrubrikresultatStatus.Ok;
-                konteringsrubrikresultat.Konteringsrubriker = rubrikers;
+                konteringsrubrikresultat.Konteringsrubriker = rubriker;
             }
 
             return konteringsrubrikresultat;
