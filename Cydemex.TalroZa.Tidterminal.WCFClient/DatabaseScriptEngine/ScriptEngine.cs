@@ -194,17 +194,17 @@ namespace Cydemex.TalroZa.Tidterminal.WCFClient.DatabaseScriptEngine
       {
         command.CommandTimeout = 0;
 
-        SqlCeParameter para2 = new SqlCeParameter("@VERSION", SqlDbType.Decimal);
-        para2.Value = decimal.Parse(dbVersion.Replace(".", NumberDecimalSeparator));
-        para2.Precision = 8;
-        para2.Scale = 4;
-        command.Parameters.Add(para2);
+        SqlCeParameter paraVersion = new SqlCeParameter("@VERSION", SqlDbType.Decimal);
+        paraVersion.Value = decimal.Parse(dbVersion.Replace(".", NumberDecimalSeparator));
+        paraVersion.Precision = 8;
+        paraVersion.Scale = 4;
+        command.Parameters.Add(paraVersion);
 
-        SqlCeParameter para3 = new SqlCeParameter("@SCRIPTVER", SqlDbType.Decimal);
-        para3.Value = decimal.Parse(scriptVersion.Replace(".", NumberDecimalSeparator));
-        para3.Precision = 8;
-        para3.Scale = 4;
-        command.Parameters.Add(para3);
+        SqlCeParameter paraScriptVersion = new SqlCeParameter("@SCRIPTVER", SqlDbType.Decimal);
+        paraScriptVersion.Value = decimal.Parse(scriptVersion.Replace(".", NumberDecimalSeparator));
+        paraScriptVersion.Precision = 8;
+        paraScriptVersion.Scale = 4;
+        command.Parameters.Add(paraScriptVersion);
 
         command.ExecuteNonQuery();
       }
